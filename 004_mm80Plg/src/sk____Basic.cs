@@ -1,0 +1,338 @@
+using System;
+using Norrevo.Multimarker.mm50Colums;
+using Norrevo.Multimarker.mm70toolbox検索条件;
+using System.Collections.Generic;
+using System.Data;
+using mm50simple;
+using Norrevo.Multimarker.mm70toolbox項目条件;
+using System.Diagnostics;
+
+namespace mm80Plg集計
+{
+    /// <summary>
+    /// 集計エンジン basicタイプの奴
+    /// </summary>
+    public class skエンジンBasic
+    {
+
+        /// <summary>
+        /// 2次元集計を行うのだ
+        /// </summary>
+        /// <param name="sk"></param>
+        /// <param name="tableName"></param>
+        /// <param name="whereQuery"></param>
+        /// <returns></returns>
+        public Dictionary<string, string> do集計(sk集計 sk, string tableName, string whereQuery)
+        {
+            string strSql;
+            // ---------------------------------------
+            // 下にカラムにカラムを付ける
+
+            var a = new string[2];
+            // An empty precondition becomes "1 = 1" so that the " and " joined next still forms
+            // valid SQL.
+            var preWhere = sk.getSqlWhere前提条件(true);
+            if (string.IsNullOrEmpty(preWhere))
+            {
+                preWhere = "1 = 1";
+            }
+            // 母集団条件をandで付け加える
+            preWhere = preWhere + " and " + whereQuery;
+
+            // The first query counts per row condition; the second, with is総計 set, counts the
+            // whole population as row 0.
+            a[0] = this.xGetSqlFrom横軸条件(sk, tableName, preWhere, false);
+            a[1] = this.xGetSqlFrom横軸条件(sk, tableName, preWhere, true);
+
+            // Ordering by 縦軸 puts the grand total row (0) first, then rows 1..n.
+            strSql = a[0] + " union all " + a[1] + " order by 縦軸";
+
+            Debug.WriteLine(strSql);
+
+            DataTable dt = mm40Database.doSqlQuery(strSql);
+            // ディクショナリに入れなおす
+            // key = 縦軸IDと列名
+            Dictionary<string, string> dicRetValue = new Dictionary<string, string>();
+            foreach (DataRow dr in dt.Rows)
+            {
+                var tId = mm40Database.sqlCInt(dr["縦軸"]);
+                for (int i = 0; i < dt.Columns.Count; i++)
+                {
+                    // Keys are "rowId,columnName", for example "0,総人数" or "2,人数3"; a repeated row
+                    // id overwrites earlier values.
+                    if (!dicRetValue.ContainsKey(tId.ToString() + "," + dt.Columns[i].ColumnName))
+                    {
+                        dicRetValue.Add(tId.ToString() + "," + dt.Columns[i].ColumnName, dr[i].ToString());
+                    }
+                    else
+                    {
+                        dicRetValue[tId.ToString() + "," + dt.Columns[i].ColumnName] = dr[i].ToString();
+                    }
+                }
+
+            }
+            return dicRetValue;
+        }
+        /// <summary>
+        /// テーブル名付きSQL軸条件を取得
+        /// </summary>
+        /// <param name="co軸条件">企画されたクラスのリスト</param>
+        /// <param name="isその他">「その他」を出すか</param>
+        /// <param name="tableName">テーブル名</param>
+        /// <returns></returns>
+        public string GetSql軸条件with表名(List<sk条件> co軸条件, bool isその他, string tableName)
+        {
+            // When Case SQLを作る
+            int i;
+            sk条件 ck;
+            string strSql;
+
+            List<string> sl = new List<string>();
+            for (i = 0; i < co軸条件.Count; i++)
+            {
+                ck = co軸条件[i];
+                // Conditions of type 5 produce no WHEN branch but still use up an index, so later
+                // numbers match list positions.
+                if (ck.cnType == 5)
+                {
+                    continue;
+                }
+                strSql = "WHEN {0} THEN {1} ";
+                strSql = strSql.Replace("{0}", ck.getSqlWhereWith表名(tableName)).Replace("{1}", (i + 1).ToString());
+                sl.Add(strSql);
+            }
+            if (isその他)
+            {
+                strSql = "ELSE {0} ";
+                // ELSE takes Count + 1, one past the last condition number; with 4 conditions rows
+                // outside all of them are numbered 5.
+                strSql = strSql.Replace("{0}", (co軸条件.Count + 1).ToString());
+                sl.Add(strSql);
+            }
+
+            // こうて部
+            string sql = "CASE ";
+
+            for (i = 0; i < sl.Count; i++)
+            {
+                sql = sql + sl[i] + "\r\n";
+            }
+
+            sql = sql + " END ";
+
+
+            return sql;
+        }
+        /// <summary>
+        /// 横軸条件をSQLのcountにあてる条件に変形するのだ
+        /// </summary>
+        /// <param name="co軸条件"></param>
+        /// <returns></returns>
+        public System.Collections.Generic.List<string> GetSql軸条件cnv横条件(System.Collections.Generic.List<sk条件> co軸条件, string tableName)
+        {
+            // When Case SQLを作る
+            int i;
+            sk条件 ck;
+            string strSql;
+
+            List<string> sl = new List<string>();
+            for (i = 0; i < co軸条件.Count; i++)
+            {
+                ck = co軸条件[i];
+                if (ck.cnType == 5)
+                {
+                    continue;
+                }
+                // Each column condition becomes a separate conditional COUNT, giving one count per
+                // column in a single pass.
+                strSql = "COUNT(CASE WHEN {0} THEN 1 END) ";
+                strSql = strSql.Replace("{0}", ck.getSqlWhereWith表名(tableName));
+                sl.Add(strSql);
+            }
+            return sl;
+        }
+        /// <summary>
+        /// 横軸条件にあたるSQLを取る
+        /// </summary>
+        /// <param name="sk"></param>
+        /// <param name="sqlWhere"></param>
+        /// <param name="is総計"></param>
+        /// <returns></returns>
+        private string xGetSqlFrom横軸条件(sk集計 sk, string tableName, string sqlWhere, bool is総計)
+        {
+            int i;
+            sk条件 ck;
+            string[] ck横 = new string[1];
+            string strSql;
+            List<string> sl;
+
+            // ---------------------------------------
+            // 上にカラムにカラムを付ける
+            string op, o2, ounit, o縦軸;
+            if (is総計)
+            {
+                // The total query has a constant row id 0 and no group by, so it yields exactly
+                // one row.
+                o縦軸 = "0 as 縦軸";
+                op = "";
+            }
+            else
+            {
+                sl = new List<string>();
+                for (i = 0; i < sk.縦軸条件List.Count; i++)
+                {
+                    ck = sk.縦軸条件List[i];
+                    if (ck.cnType == 5)
+                    {
+                        continue;
+                    }
+                    // Row numbers are 1-based list positions, so skipped type-5 entries leave gaps
+                    // in the numbering.
+                    strSql = "WHEN " + ck.getSqlWhere() + " THEN " + (i + 1).ToString() + " ";
+                    sl.Add(strSql);
+                }
+                if (sk.is縦軸その他出力)
+                {
+                    strSql = "ELSE " + (sk.縦軸条件List.Count + 1).ToString() + " ";
+                    sl.Add(strSql);
+                }
+
+                ounit = "CASE ";
+                for (i = 0; i < sl.Count; i++)
+                {
+                    // This joins branches with "\n\r" while the other CASE builders use "\r\n";
+                    // both are whitespace to SQL.
+                    ounit = ounit + sl[i] + "\n\r";
+                }
+                ounit = ounit + " END ";
+
+                o縦軸 = ounit + " as 縦軸";
+
+                // Grouping repeats the same CASE expression used for 縦軸 so that each count row
+                // belongs to one row number.
+                op = "group by " + ounit;
+            }
+
+            sl = new List<string>();
+            for (i = 0; i < sk.横軸条件List.Count; i++)
+            {
+                ck = sk.横軸条件List[i];
+                if (ck.cnType == 5)
+                {
+                    continue;
+                }
+
+                // Count columns are named 人数1.., numbered by list position so keys in do集計 line up
+                // with column indexes.
+                strSql = "COUNT( CASE WHEN " + ck.getSqlWhere() + " THEN 1 END ) as 人数" + (i + 1).ToString();
+                sl.Add(strSql);
+            }
+
+            // 総人数 counts every row matching the where clause, whether or not any column condition
+            // holds.
+            o2 = "COUNT(*) as 総人数";
+            if (sl.Count == 0)
+            {
+
+            }
+            else
+            {
+                // 型に入れ込む
+                Array.Resize<string>(ref ck横, sl.Count);
+                for (i = 0; i < sl.Count; i++)
+                {
+                    ck横[i] = sl[i];
+                }
+                o2 = o2 + "," + string.Join(",\r\n", ck横);
+            }
+
+            // ----------------------------------
+            // 全体SQLを作る
+
+            var dt = "select " + o縦軸 + "," + o2 + " from " + tableName + " where " + sqlWhere + " " + op;
+
+            return dt;
+        }
+
+        /// <summary>
+        /// 一覧表のSQLを生成する
+        /// </summary>
+        /// <param name="sk"></param>
+        /// <param name="tableName"></param>
+        /// <param name="whereQuery"></param>
+        /// <param name="ColName"></param>
+        /// <returns></returns>
+        public string getSql一覧(sk集計 sk, string tableName, string whereQuery, string ColName)
+        {
+            string cIsquery;
+
+            var o縦1 = new string[2];
+
+            var preWhere = sk.getSqlWhere前提条件(true);
+            if (string.IsNullOrEmpty(preWhere))
+            {
+                preWhere = "1 = 1";
+            }
+            // 母集団条件をandで付け加える
+            preWhere = preWhere + " and " + whereQuery;
+
+            // Both axes get an ELSE branch here, so rows matching no condition are still listed.
+            o縦1[0] = GetSql軸条件(sk.縦軸条件List, true);
+            o縦1[1] = GetSql軸条件(sk.横軸条件List, true);
+
+            cIsquery = "select {a0} as 縦軸, {a1} as 横軸, {colname} from {tableName} as {SQL_ALIAS_健診} where {sqlwhere} order by 縦軸,横軸";
+            cIsquery = cIsquery.Replace("{a0}", o縦1[0]).Replace("{a1}", o縦1[1]).Replace("{colname}", ColName).Replace("{tableName}", tableName).Replace("{SQL_ALIAS_健診}", "mm").Replace("{sqlwhere}", preWhere);
+
+            return cIsquery;
+
+        }
+        /// <summary>
+        /// 軸条件をSQLに変形するのだ
+        /// </summary>
+        /// <param name="co軸条件"></param>
+        /// <param name="isその他"></param>
+        /// <returns></returns>
+        public string GetSql軸条件(List<sk条件> co軸条件, bool isその他)
+        {
+            // When Case SQLを作る
+            int i;
+            sk条件 ck;
+            string strSql;
+
+            List<string> sl = new List<string>();
+            for (i = 0; i < co軸条件.Count; i++)
+            {
+                ck = co軸条件[i];
+                if (ck.cnType == 5)
+                {
+                    continue;
+                }
+                // Unlike the count builders, this numbers conditions from 0, while ELSE still uses
+                // Count + 1.
+                strSql = "WHEN " + ck.getSqlWhere() + " THEN " + i.ToString() + " ";
+                sl.Add(strSql);
+            }
+            if (isその他)
+            {
+                strSql = "ELSE " + (co軸条件.Count + 1).ToString() + " ";
+                sl.Add(strSql);
+            }
+
+            // こうて部
+            string ounit;
+            ounit = "CASE ";
+
+            for (i = 0; i < sl.Count; i++)
+            {
+                ounit = ounit + sl[i] + "\r\n";
+            }
+
+            ounit = ounit + " END ";
+
+
+            return ounit;
+        }
+
+
+    }
+}
