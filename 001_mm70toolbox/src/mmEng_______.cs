@@ -1,7 +1,5 @@
 using Microsoft.Win32;
-using mm50filter;
 using mm50simple;
-using mm50Colums;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -78,7 +76,7 @@ namespace mm70toolbox検索条件
             }
             // Duplicates are found by title, not by reference. The check runs before Add, so a
             // rejected item leaves the list unchanged.
-            if (lst条件.Exists(scn => scn.getタイトル() == scnRef.getタイトル()))
+            if (条件一覧.Exists(scn => scn.getタイトル() == scnRef.getタイトル()))
             {
                 throw new Exception("条件「" + scnRef.getタイトル()
                     + "」はお気に入りに追加されています");

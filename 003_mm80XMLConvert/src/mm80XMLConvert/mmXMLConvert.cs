@@ -170,7 +170,7 @@ namespace mm80XMLConvert
             for (int i = 0; i < gIniFileNames.Length; i++)
             {
                 //拡張子がxmlのファイル名を用意する。
-                string[] sp = gIniFileNames[i].Split('\\');
+                string[] sp = gIniFileNames[i].Split('\\', '/');
                 // Drops the last three characters of the file name and appends "xml". For example,
                 // "a.ini" becomes "a.xml". This assumes a three-letter extension.
                 string xmlFilename = sp[sp.Length - 1].Substring(0, sp[sp.Length - 1].Length - 3) + "xml";
