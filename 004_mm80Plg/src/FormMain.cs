@@ -292,7 +292,7 @@ namespace mm80Plg集計
 				sk = skMng.Active集計条件フォルダ().get集計条件(チャートタイトル);
 
 				if (sk.is二行出力) skList.chkMyData(skMng.defaultSk一覧表, sqlOrderBy,1);
-				if (sk.skType == sk管理.sk集計種別.変化 && !sk.変化図設定.is一覧表表示) { }
+				if (sk.skType == (int)sk管理.sk集計種別.sk変化図 && !sk.変化図設定.is一覧表表示) { }
 				else skList.chkMyData(skMng.defaultSk一覧表, sqlOrderBy,2);
 
 
@@ -305,15 +305,15 @@ namespace mm80Plg集計
 
 		private inf条件設定 mmGet設定Form(sk集計 sk)
 		{
-			switch (sk.skType)
+			switch ((sk管理.sk集計種別)sk.skType)
 			{
-				case sk管理.sk集計種別.集計:
+				case sk管理.sk集計種別.sk集計表:
 					return new Form集計条件_集計表();
-				case sk管理.sk集計種別.変化:
+				case sk管理.sk集計種別.sk変化図:
 					return new Form集計条件_変化図();
-				case sk管理.sk集計種別.評価:
+				case sk管理.sk集計種別.sk評価表:
 					return new Form集計条件_評価表();
-				case sk管理.sk集計種別.分布:
+				case sk管理.sk集計種別.sk分布図:
 					return new Form集計条件_分布図();
 				default:
 					return null;

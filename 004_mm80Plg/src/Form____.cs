@@ -5,8 +5,8 @@ using System.Text.RegularExpressions;
 
 using mm50simple;
 using mm50toolbox;
-using mm70toolbox.検索条件club;
-using mm70toolbox.項目条件club;
+using mm70toolbox検索条件;
+using mm70toolbox項目条件;
 using Norrevo.Multimarker.mmWinFormsUtils;
 
 namespace mm80Plg集計

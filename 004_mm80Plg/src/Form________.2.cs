@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using mm50toolbox.ControlEx;
 using mm50simple;
-using mmWinFormsUtils.ControlEx;
+using Norrevo.Multimarker.mmWinFormsUtils;
 
 namespace mm80Plg集計 {
 	public partial class Form集計条件_評価表 : Form, inf条件設定 {

@@ -1,4 +1,4 @@
-using mm50Colums;
+using Norrevo.Multimarker.mm50Colums;
 using mm50simple;
 using mm70toolbox項目条件;
 using mm70toolbox検索条件;

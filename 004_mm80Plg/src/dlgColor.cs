@@ -3,7 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using mm50simple.実行環境;
+using static mm50simple.実行環境;
 
 namespace mm80Plg集計;
 

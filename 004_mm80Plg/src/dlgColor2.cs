@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using mm50simple;
-using mmWinFormsUtils;
+using Norrevo.Multimarker.mmWinFormsUtils;
 
 namespace mm80Plg集計
 {

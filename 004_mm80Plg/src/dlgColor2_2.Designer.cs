@@ -2,8 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using mm50Colums;
-using mm50SimpleList;
+using Norrevo.Multimarker.mm50Colums;
+using Norrevo.Multimarker.mm50SimpleList;
 
 namespace mm80Plg集計
 {

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using mm50simple;
-using mmWinFormsUtils.controls;
+using Norrevo.Multimarker.mmWinFormsUtils;
 
 namespace mm80Plg集計
 {
@@ -454,6 +454,8 @@ namespace mm80Plg集計
 				{
 					htmlPath = m_ExportFolder + @"\" + fileTemp;
 				}
+				Directory.CreateDirectory(Path.GetDirectoryName(htmlPath));
+				File.WriteAllText(htmlPath, html, System.Text.Encoding.UTF8);
 			}
 			// The filter is stored under the same path that becomes the tab's Tag, so sqlFilter
 			// can find it by tag later.

@@ -103,7 +103,7 @@ namespace mm80Plg集計
                 sk集計 sk = xGet集計条件(f);
                 if (sk != null)
                 {
-                    if (sk.skType == e18MM3.pgp集計3_積み上げグラフ)
+                    if (sk.skType == (int)sk管理.sk集計種別.sk分布図)
                     {
                         xCreateChart2007(xls, wsDest, sk);
                     }
@@ -191,7 +191,7 @@ namespace mm80Plg集計
                 // The colour list is read in step with the column list and must hold at least as
                 // many integer strings, or indexing or parsing throws.
                 iColor = int.Parse(sk.横軸条件color[n - 1]);
-                csr.Interior.Color = xGetColor(iColor);
+                csr.Interior.Color = System.Drawing.ColorTranslator.ToOle(xGetColor(iColor));
             }
             //グラフの間隔を狭くする
             xls.ActiveChart.ChartGroups(1).GapWidth = 10;
@@ -212,7 +212,7 @@ namespace mm80Plg集計
             // are measured.
             yChar = xColChar(sk.横軸条件List.Count +  iDanNashi + 3);
             //ワークシートデータ
-            xls.ActiveChart.PlotArea.Interior.Color = System.Drawing.Color.FromArgb(192, 192, 192);
+            xls.ActiveChart.PlotArea.Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(192, 192, 192));
             double areaTop = ws.Range[yChar + "6:" + yChar + lastRow].Height;
             xls.ActiveChart.ChartArea.Height = areaTop + 60;
             xls.ActiveChart.ChartArea.Left = ws.Range[yChar + "6"].Left + 10;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using mm50SimpleList;
+using Norrevo.Multimarker.mm50SimpleList;
 using mm50simple;
 
 namespace mm80Plg集計
@@ -223,7 +223,7 @@ namespace mm80Plg集計
 
             try
             {
-                mmPlugin plg集計 = new mmPlugin();
+                var plg集計 = new Norrevo.Multimarker.mm50SimpleList.mmPlugin();
                 mmPluginParameter parm = new mmPluginParameter();
                 parm.団体 = mm80Plg集計共通.mmActive団体;
                 parm.健診年度 = this.mm健診年度;
@@ -476,6 +476,7 @@ namespace mm80Plg集計
         public void set集計年度(int y)
         {
             this.mm母集団.年度 = y;
+            this.mm健診年度 = new DateTime(y, 4, 1);
         }
 
         public void set集計健診回数(int n)

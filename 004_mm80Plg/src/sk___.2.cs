@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Norrevo.Multimarker.mm50Colums;
-using Norrevo.Multimarker.mm70toolbox検索条件;
+using mm70toolbox検索条件;
 using mm50simple;
-using Norrevo.Multimarker.mm70toolbox項目条件;
+using mm70toolbox項目条件;
 using Norrevo.Multimarker.mm50SimpleList;
 using Norrevo.Multimarker.mm50Plugins;
 

@@ -1,5 +1,5 @@
-using Norrevo.Multimarker.mm70toolbox項目条件;
-using Norrevo.Multimarker.mm70toolbox検索条件;
+using mm70toolbox項目条件;
+using mm70toolbox検索条件;
 using Norrevo.Multimarker.mm50Colums;
 using mm50simple;
 

@@ -1,10 +1,10 @@
 using System;
 using Norrevo.Multimarker.mm50Colums;
-using Norrevo.Multimarker.mm70toolbox検索条件;
+using mm70toolbox検索条件;
 using System.Collections.Generic;
 using System.Data;
 using mm50simple;
-using Norrevo.Multimarker.mm70toolbox項目条件;
+using mm70toolbox項目条件;
 using System.Diagnostics;
 
 namespace mm80Plg集計

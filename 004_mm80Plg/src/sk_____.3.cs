@@ -71,9 +71,9 @@ namespace mm80Plg集計
         /// </summary>
         public void setData(int Row, int Col, string data)
         {
-            if (Col >= this.Cols - 1) this.Cols = Col;
+            if (Col > this.Cols) this.Cols = Col;
             if (Col <= this.Cols0 - 1) this.Cols0 = Col;
-            if (Row >= this.Rows - 1) this.Rows = Row;
+            if (Row > this.Rows) this.Rows = Row;
             if (Row <= this.Rows0 - 1) this.Rows0 = Row;
 
             if (this.xCells.ContainsKey(Row.ToString() + "," + Col.ToString()))
@@ -156,6 +156,7 @@ namespace mm80Plg集計
                     // the section label row.
                     if (r == 1 || !string.IsNullOrEmpty(this.get区切り(r)))
                     {
+                        if (string.IsNullOrEmpty(this.get区切り(r))) r--;   // rows before the first section: one unlabelled cell from row 1
                         int wk = 0;
                         wk = this.getNull区切り(r);
                         html.outputText(" <td rowspan=\"" + wk.ToString() + "\">" + this.get区切り(r) + "</td>");

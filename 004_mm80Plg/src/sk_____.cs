@@ -27,11 +27,10 @@ namespace mm80Plg集計 {
             a = "個人経過表".Equals(Title) ? "call-exe" : "wg-link";
 
             if ("個人経過表".Equals(Title) || "一覧表".Equals(Title)) {
-                // b closes the href quote and then adds a target attribute. When b is set, the
-                // quote added after it leaves a stray '"' in the tag.
-                b = ("一覧表".Equals(Title) & bl二行出力) ? "\" target=\"_self\"" : "";
+                // b closes the href quote and opens a target attribute that the quote added after it closes.
+                b = ("一覧表".Equals(Title) & bl二行出力) ? "\" target=\"_self" : "";
             } else {
-                b = "\" target=\"_self\"";
+                b = "\" target=\"_self";
             }
             // The path is /<団体名>/集計/a/<year>/<ts>_<name>/<Row>_<Col>, and do集計_一覧表 takes the same
             // Row/Col meaning.

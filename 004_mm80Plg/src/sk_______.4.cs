@@ -33,15 +33,15 @@ namespace mm80Plg集計
         }
 
         /// <summary>
-        /// Maps a clicked cell to a detail list. Row 1 uses the current fiscal year and every other
-        /// row uses the earlier one. Col 0 is the evaluated column, and Col n is condition n-1.
+        /// Maps a clicked cell to a detail list. Row 2 uses the earlier fiscal year and every other
+        /// row the current one. Col 0 is the evaluated column, and Col n is condition n-1.
         /// </summary>
         public sk集計結果表 do集計_一覧表(sk集計 sk, int Row, int Col, int page)
         {
             // Cells not matched below (examinees, and the difference row) keep "1=0", so their
             // list is empty.
             string sqlWhere = "1=0";
-            int nendo = (Row == 1) ? skMng.get集計年度(0) : skMng.get集計年度(sk.評価表設定.前年度);
+            int nendo = (Row != 2) ? skMng.get集計年度(0) : skMng.get集計年度(sk.評価表設定.前年度);
             string nendoTitle = nendo.ToString() + "年度";
 
             if (Row == 0 && Col == 0)   // 受診者数

@@ -7,7 +7,7 @@ using mm50simple;
 using Norrevo.Multimarker.mm50Colums;
 using Norrevo.Multimarker.mm50Plugins;
 using Norrevo.Multimarker.mm50SimpleList;
-using Norrevo.Multimarker.mm70toolbox項目条件;
+using mm70toolbox項目条件;
 
 
 namespace mm80Plg集計

@@ -1,5 +1,5 @@
 using Norrevo.Multimarker.mm50Colums;
-using Norrevo.Multimarker.mm70toolbox項目条件;
+using mm70toolbox項目条件;
 using Norrevo.Multimarker.mm80Plg基底;
 using System;
 using System.Collections.Generic;

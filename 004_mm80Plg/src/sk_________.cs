@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Norrevo.Multimarker.mm50Colums;
-using Norrevo.Multimarker.mm70toolbox検索条件;
-using Norrevo.Multimarker.mm70toolbox項目条件;
+using mm70toolbox検索条件;
+using mm70toolbox項目条件;
 using Norrevo.Multimarker.mm80Plg基底;
 
 namespace mm80Plg集計 {
@@ -254,9 +254,9 @@ namespace mm80Plg集計 {
             if (page >= 0) {
                 skリンク管理 mng = new skリンク管理();
                 tbl.naviIndex = page;
-                // This gives Rows/100 + 1 pages. For example, 250 rows give 3 and exactly 200 rows
-                // also give 3.
-                tbl.naviMax = (int)Math.Truncate((decimal)dtCU.Rows.Count / nRowsByPage) + 1;
+                // This gives (Rows-1)/100 + 1 pages. For example, 250 rows give 3 and exactly 200 rows
+                // give 2.
+                tbl.naviMax = (int)Math.Truncate((decimal)(dtCU.Rows.Count - 1) / nRowsByPage) + 1;
                 tbl.naviUrl = mng.GetUrl集計表内一覧表(mm80Plg集計共通.mmActive団体, skMng.get集計年度(0), sk, -1, -1);
             }
 
@@ -267,10 +267,10 @@ namespace mm80Plg集計 {
             string color;
             string text = sk.変化図設定.xText[Index];
             color = "#";
-            // Colour index 0 maps to the literal "#0000" rather than a palette colour.
+            // Colour index 0 maps to black ("#000000") rather than a palette colour.
             // Name.Substring(2,6) takes six characters from the colour name after its first two.
             color += (sk.変化図設定.xColor[Index] == 0) ?
-                "0000" : mm50simple.実行環境.色設定.mm40判定値色(sk.変化図設定.xColor[Index]).Name.Substring(2,6);
+                "000000" : mm50simple.実行環境.色設定.mm40判定値色(sk.変化図設定.xColor[Index]).Name.Substring(2,6);
             string re = "<color hex=\"" + color + "\">" + text + "</color>";
             return re;
         }

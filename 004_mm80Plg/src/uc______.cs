@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using mm50simple.実行環境;
+using static mm50simple.実行環境;
 using mm70toolbox検索条件;
 using mm70toolbox項目条件;
 using Norrevo.Multimarker.mm50Colums;
@@ -707,15 +707,15 @@ namespace mm80Plg集計
                     {
                         if (is項目Type("number"))
                         {
-                            cn = new mm50検索条件_項目(this.uc選択列名1.mmSelectedColumn.列名, mm50項目条件.mmOp_e.GreaterThanEqual, "");
+                            cn = new mm50検索条件_項目(this.uc選択列名1.mmSelectedColumn.列名, mm50項目条件.mmOp_e.Over, "");
                         }
                         else if (is項目Type("text"))
                         {
-                            cn = new mm50検索条件_項目(this.uc選択列名1.mmSelectedColumn.列名, mm50項目条件.mmOp_e.Equal, "");
+                            cn = new mm50検索条件_項目(this.uc選択列名1.mmSelectedColumn.列名, mm50項目条件.mmOp_e.Eq, "");
                         }
                         else if (is項目Type("date"))
                         {
-                            cn = new mm50検索条件_項目(this.uc選択列名1.mmSelectedColumn.列名, mm50項目条件.mmOp_e.Equal, "");
+                            cn = new mm50検索条件_項目(this.uc選択列名1.mmSelectedColumn.列名, mm50項目条件.mmOp_e.Eq, "");
                         }
                     }
                     break;

@@ -138,9 +138,9 @@ namespace mm80Plg集計
             sk集計 o;
             skMng.doInit(mm50simple.実行環境.フォルダ.設定フォルダ.ToString());
             FileInfo[] files = dir.GetFiles();
+            title = dir.Name;
             foreach (FileInfo file in files)
             {
-                title = dir.Name;
                 string fileName = path + "\\" + file.Name;
                 string ext = System.IO.Path.GetExtension(fileName);
 
@@ -205,7 +205,7 @@ namespace mm80Plg集計
             foreach (sk条件 o in coCn)
             {
                 // 条件見出し等ではなく条件のある項目のみ追加する
-                if (o.cnType == (int)sk管理.sk条件種別.HeadLine) continue;
+                if (o.cnType == (int)sk管理.sk条件種別.sk区切り) continue;
                 li.Add(o);
             }
 

@@ -51,6 +51,8 @@ namespace Norrevo.Multimarker.mm50Colums
                 if (c.ColumnName == 列名) ret = 列;
             }
             if (ret == null) throw new ArgumentException(string.Format("列「{0}」は{1}にありません", 列名, 団体.Tables.sql共通));
+            // The tables keep dates as text "yyyy/MM/dd" (so that SQL compares them as the host's date literals): such a column is a date.
+            if (ret.isText() && DateTime.TryParseExact(mm40Database.sqlCString(mm40Database.doSqlQuery("select max([" + 列名 + "]) from [" + 団体.Tables.sql共通 + "]").Rows[0][0]), "yyyy/MM/dd", null, System.Globalization.DateTimeStyles.None, out DateTime d)) ret.型 = typeof(DateTime);
             return ret;
         }
     }
