@@ -32,6 +32,7 @@ namespace mm80Plg集計
             // 
             // lstフォルダ
             // 
+            this.lstフォルダ.BackColor = System.Drawing.SystemColors.Window;
             this.lstフォルダ.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.lstフォルダ.IntegralHeight = false;
             this.lstフォルダ.Location = new System.Drawing.Point(8, 40);

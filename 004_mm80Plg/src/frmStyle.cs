@@ -115,7 +115,6 @@ namespace mm80Plg集計
 			//ステータスバー
 			this.statusStrip1.BackColor = Color.FromArgb(240, 240, 240);
 			//マウスイベント生成
-			this.webStyle.Document.Click += new HtmlElementEventHandler(Document_Click);
 			this.webStyle.Navigating += new WebBrowserNavigatingEventHandler(webStyle_Navigating);
 		}
 		private void Document_Click(object sender, HtmlElementEventArgs e)
@@ -562,8 +561,9 @@ namespace mm80Plg集計
 		private void webStyle_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
 		{
 			// Handlers are attached on every DocumentCompleted, so one document can gain several
-			// MouseOver handlers when it completes more than once.
+			// handlers when it completes more than once.
 			webStyle.Document.MouseOver += new HtmlElementEventHandler(Document_MouseOver);
+			webStyle.Document.Click += new HtmlElementEventHandler(Document_Click);
 		}
 
 		//フレームごとのWebBrowserのドキュメントの mouseover イベントをキャッチする

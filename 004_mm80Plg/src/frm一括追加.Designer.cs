@@ -40,6 +40,7 @@ namespace mm80Plg集計
             // 
             // clb値
             // 
+            this.clb値.BackColor = System.Drawing.SystemColors.Window;
             this.clb値.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.clb値.CheckOnClick = true;
             this.clb値.IntegralHeight = false;

@@ -10,7 +10,7 @@ namespace Microsoft.Office.Interop.Excel
 {
     internal static class xHtml
     {
-        static readonly Regex reToken = new Regex(@"<!--.*?-->|<(/?)([a-zA-Z][a-zA-Z0-9]*)((?:[^>""']|""[^""]*""|'[^']*')*)>|[^<]+|<", RegexOptions.Singleline);
+        static readonly Regex reToken = new Regex(@"<!--.*?-->|<![^>]*>|<(/?)([a-zA-Z][a-zA-Z0-9]*)((?:[^>""']|""[^""]*""|'[^']*')*)>|[^<]+|<", RegexOptions.Singleline);
         static readonly Regex reAttr = new Regex(@"([\w-]+)\s*=\s*(?:""([^""]*)""|'([^']*)'|([^\s>]+))");
         static readonly Regex reFill = new Regex(@"^#?([0-9a-fA-F]{6})$|background(?:-color)?\s*:\s*#([0-9a-fA-F]{6})");
 
@@ -28,7 +28,7 @@ namespace Microsoft.Office.Interop.Excel
             {
                 if (!m.Groups[2].Success)
                 {
-                    if (skip == 0 && !m.Value.StartsWith("<!--")) (cell ?? line).Append(WebUtility.HtmlDecode(Regex.Replace(m.Value, @"\s+", " ")));
+                    if (skip == 0 && !m.Value.StartsWith("<!")) (cell ?? line).Append(WebUtility.HtmlDecode(Regex.Replace(m.Value, @"\s+", " ")));
                     continue;
                 }
                 bool end = m.Groups[1].Length > 0;
