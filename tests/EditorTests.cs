@@ -43,9 +43,11 @@ namespace mmTests
 
         static void 押す(object o, string handler)
         {
-            var t = o.GetType();
-            while (t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly) == null) t = t.BaseType;
-            t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(o, new object[] { null, EventArgs.Empty });
+            for (var t = o.GetType(); ; t = t.BaseType)
+            {
+                var m = t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (m != null) { m.Invoke(o, new object[] { null, EventArgs.Empty }); return; }
+            }
         }
 
         /// <summary>

@@ -56,14 +56,8 @@ namespace mm80Plg集計
             cmb.Items.Clear();
             cmb.Items.AddRange(x演算子名);
             cmb.SelectedIndex = jk == null ? 0 : Math.Max(0, Array.IndexOf(x演算子, jk.Op));
-            txt1.Text = jk == null ? "" : x値(jk.値1);
-            txt2.Text = jk == null ? "" : x値(jk.値2);
-        }
-
-        static string x値(object v)
-        {
-            if (v is DateTime) return ((DateTime)v).ToString("yyyy/MM/dd");
-            return v == null ? "" : v.ToString();
+            txt1.Text = jk == null ? "" : jk.値1;
+            txt2.Text = jk == null ? "" : jk.値2;
         }
 
         /// <summary>

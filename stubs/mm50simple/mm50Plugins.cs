@@ -9,10 +9,11 @@ namespace Norrevo.Multimarker.mm50Plugins
 {
     public static class Util
     {
-        // Loads the DLL and creates its mmPluginBase subclass.
+        // Loads the DLL and creates its mmPluginBase subclass. The full path turns the callers' backslashes into
+        // slashes, so that Mono finds the DLL's .config (its dllmap) next to it.
         public static mmPluginBase doLoadPlugin(string dllPath)
         {
-            var asm = Assembly.LoadFrom(dllPath);
+            var asm = Assembly.LoadFrom(System.IO.Path.GetFullPath(dllPath));
             var type = asm.GetTypes().First(t => t.IsSubclassOf(typeof(mmPluginBase)) && !t.IsAbstract);
             return (mmPluginBase)Activator.CreateInstance(type);
         }

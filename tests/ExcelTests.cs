@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using mm50simple;
+using mm80Plg集計;
+using Xunit;
+
+namespace mmTests
+{
+    // Excel出力 through libExcel into the Excel stand-in, and the result window's タブを閉じる (sample data, fiscal 2024).
+    public class ExcelTests
+    {
+        readonly string Dir = Path.Combine(Path.GetTempPath(), "mmTests", Guid.NewGuid().ToString("N"));
+        readonly sk管理 skMng = new sk管理();
+        readonly List<sk集計> sks;
+
+        public ExcelTests()
+        {
+            Environment.SetEnvironmentVariable("MM_SETTINGS_DIR", Path.Combine(Dir, "設定"));
+            Environment.SetEnvironmentVariable("MM_OUTPUT_DIR", Path.Combine(Dir, "出力"));
+            Environment.SetEnvironmentVariable("MM_DATABASE", Path.Combine(Dir, "mm50.db"));
+            mmHost.HostDatabase.doPrepare();
+            mm80Plg集計共通.mmProgress += s => { };
+            mm80Plg集計共通.mmActive団体 = 団体一覧.get団体(1);
+            skMng.doInit(実行環境.フォルダ.設定フォルダ);
+            skMng.set集計年度(2024);
+            mm80Plg集計共通.mm集計条件フォルダ管理.doCreateフォルダ("", skMng, true);
+            sks = new List<sk集計> { skMng.Active集計条件フォルダ().get集計条件("集計表01"), skMng.Active集計条件フォルダ().get集計条件("分布図01") };
+            skMng.exportHTML2(sks, "");
+        }
+
+        // Runs 操作 and answers the message box that it shows with the button 答え; gives the box's text.
+        static string 答える(Action 操作, string 答え)
+        {
+            string msg = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
+                if (f == null) return;
+                timer.Stop();
+                msg = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                f.Controls.OfType<Button>().First(b => b.Text == 答え).PerformClick();
+            };
+            timer.Start();
+            操作();
+            timer.Stop();
+            return msg;
+        }
+
+        [Fact]
+        public void Two_results_give_a_workbook_of_their_two_sheets()
+        {
+            new libExcel(skMng).DoAddHTmlFiles(sks.Select(s => s.htmlPath).ToList());
+            string book = File.ReadAllText(Path.Combine(Dir, "出力", "Excel", "Book1.txt"));
+            Assert.Equal(sks.Select(s => "[" + Path.GetFileNameWithoutExtension(s.htmlPath) + "]"), Regex.Matches(book, @"^\[.+\]\r?$", RegexOptions.Multiline).Cast<Match>().Select(m => m.Value.TrimEnd('\r')));
+            Assert.Contains("合計,", book);
+            Assert.DoesNotContain("# リンク:", book);
+            Assert.Contains("# グラフ: xlBarStacked", book);
+        }
+
+        [Fact]
+        public void Close_tab_asks_and_refuses_the_last_tab()
+        {
+            var paths = sks.Select(s => s.htmlPath).ToList();
+            var f = new frmStyle(skMng, "1") { 集計リスト = sks };
+            f.Show();
+            var tabs = (TabControl)typeof(frmStyle).GetField("tabControl1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            Action close = () => typeof(frmStyle).GetMethod("btnTabClose_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            Assert.Equal("「" + tabs.SelectedTab.Text + "」のタブを閉じますか？", 答える(close, "OK"));
+            Assert.Equal(1, tabs.TabCount);
+            Assert.Single(sks);
+            Assert.Equal("最後のタブを閉じることはできません。", 答える(close, "OK"));
+            Assert.Equal(1, tabs.TabCount);
+            f.Close();
+            Assert.DoesNotContain(paths, File.Exists);
+        }
+    }
+}
