@@ -33,7 +33,7 @@ namespace mmTests
             skMng.exportHTML2(sks, "");
         }
 
-        // Runs 操作 and answers the message box that it shows with the button 答え; gives the box's text.
+        // Runs 操作 and answers each message box that it shows with the button 答え; gives the first box's text.
         static string 答える(Action 操作, string 答え)
         {
             string msg = null;
@@ -42,8 +42,7 @@ namespace mmTests
             {
                 var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
                 if (f == null) return;
-                timer.Stop();
-                msg = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                msg = msg ?? (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                 f.Controls.OfType<Button>().First(b => b.Text == 答え).PerformClick();
             };
             timer.Start();
@@ -61,6 +60,7 @@ namespace mmTests
             Assert.Contains("合計,", book);
             Assert.DoesNotContain("# リンク:", book);
             Assert.Contains("# グラフ: xlBarStacked", book);
+            Assert.Contains("項目=B6:B9=5.5以下;5.6～5.9;6.0～6.4;6.5以上", book);
         }
 
         [Fact]

@@ -35,6 +35,8 @@ namespace mm80Plg集計
             }
             outputText("</style></head><body>");
             outputText("<h1>" + WebUtility.HtmlEncode(title) + "</h1>");
+            // 見出しは表の前の4行（タイトル、出力日時、空行2つ）：Excel出力のグラフは表の見出しを5行目、データを6行目から読む
+            outputText("<p>出力日時：" + System.DateTime.Now.ToString("yyyy/MM/dd HH:mm") + "</p><br><br>");
             if (isOutput色凡例)
             {
                 outputText("<table class=\"legend\"><tr><th>判定値</th>");
