@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using mm50simple;
+using mm70toolbox検索条件;
 using mm70toolbox項目条件;
 using mm80Plg集計;
 using Xunit;
@@ -240,6 +241,25 @@ namespace mmTests
             var msg = 画面で(() => 押す(f, "btOk_Click"));
             Assert.Equal(結果, msg ?? f.mm条件.getSql());
             f.Close();
+        }
+
+        // The converter's 追加条件 are 3条件: the editor shows their parts; with items 2 and 3 left out it gives a 単項目.
+        [Theory]
+        [InlineData(false, "((([性別] = 1) or ([年齢] >= 50)) and ([個人_名前漢字] like '%佐%'))")]
+        [InlineData(true, "[性別] = 1")]
+        public void 三つの項目の条件を編集する(bool 外す, string 結果)
+        {
+            var f = new Form集計条件編集 { mmActive団体 = 団体, mm条件 = new mm50検索条件_3条件(
+                new mm50検索条件_項目("性別", mm50項目条件.mmOp_e.Eq, (object)"1", null), mmOp論理_e.or,
+                new mm50検索条件_項目("年齢", mm50項目条件.mmOp_e.Over, (object)"50", null), mmOp論理_e.and,
+                new mm50検索条件_項目("個人_名前漢字", mm50項目条件.mmOp_e.LIKEF, "佐")) };
+            f.Show();
+            Assert.Equal(("年齢", "50", "または", "佐"), ((string)欄<uc選択列名>(f, "uc選択列名2").Controls.OfType<ComboBox>().First().SelectedItem,
+                欄<TextBox>(f, "txt値2_1").Text, 欄<ComboBox>(f, "cmb論理1").Text, 欄<TextBox>(f, "txt値3_1").Text));
+            if (外す) 欄<ComboBox>(f, "cmb論理1").SelectedIndex = 欄<ComboBox>(f, "cmb論理2").SelectedIndex = 0;
+            押す(f, "btOk_Click");
+            Assert.Equal(結果, f.mm条件.getSql());
+            Assert.Equal(外す, f.mm条件 is mm50検索条件_項目);
         }
 
         [Fact]

@@ -102,6 +102,12 @@ namespace mm70toolbox検索条件
         }
 
         /// <summary>
+        /// 項目 1～3（null もある）と、その間の演算子 1～2（編集画面が読む）
+        /// </summary>
+        public mm50検索条件_項目[] 項目一覧 => new[] { 条件1, 条件2, 条件3 };
+        public mmOp論理_e[] 論理一覧 => new[] { 論理1, 論理2 };
+
+        /// <summary>
         /// Explicit parentheses keep the left-to-right order against SQL's and-before-or.
         /// </summary>
         public override string getSql()

@@ -12,6 +12,16 @@ namespace mm80Plg集計
             this.cmb演算子 = new System.Windows.Forms.ComboBox();
             this.txt値1 = new System.Windows.Forms.TextBox();
             this.txt値2 = new System.Windows.Forms.TextBox();
+            this.cmb論理1 = new System.Windows.Forms.ComboBox();
+            this.uc選択列名2 = new mm70toolbox項目条件.uc選択列名();
+            this.txt値2_1 = new System.Windows.Forms.TextBox();
+            this.txt値2_2 = new System.Windows.Forms.TextBox();
+            this.cmb演算子2 = new System.Windows.Forms.ComboBox();
+            this.cmb論理2 = new System.Windows.Forms.ComboBox();
+            this.uc選択列名3 = new mm70toolbox項目条件.uc選択列名();
+            this.txt値3_1 = new System.Windows.Forms.TextBox();
+            this.txt値3_2 = new System.Windows.Forms.TextBox();
+            this.cmb演算子3 = new System.Windows.Forms.ComboBox();
             this.SuspendLayout();
             // 
             // lblデータ項目
@@ -60,15 +70,103 @@ namespace mm80Plg集計
             this.cmb演算子.Size = new System.Drawing.Size(136, 27);
             this.cmb演算子.TabIndex = 4;
             // 
+            // cmb論理1
+            // 
+            this.cmb論理1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb論理1.Items.AddRange(new object[] { "", "かつ", "または" });
+            this.cmb論理1.Location = new System.Drawing.Point(8, 128);
+            this.cmb論理1.Name = "cmb論理1";
+            this.cmb論理1.Size = new System.Drawing.Size(88, 27);
+            this.cmb論理1.TabIndex = 5;
+            // 
+            // uc選択列名2
+            // 
+            this.uc選択列名2.Location = new System.Drawing.Point(104, 128);
+            this.uc選択列名2.mmSelectedColumn = null;
+            this.uc選択列名2.Name = "uc選択列名2";
+            this.uc選択列名2.Size = new System.Drawing.Size(300, 27);
+            this.uc選択列名2.TabIndex = 6;
+            // 
+            // txt値2_1
+            // 
+            this.txt値2_1.Location = new System.Drawing.Point(104, 164);
+            this.txt値2_1.Name = "txt値2_1";
+            this.txt値2_1.Size = new System.Drawing.Size(104, 27);
+            this.txt値2_1.TabIndex = 7;
+            // 
+            // txt値2_2
+            // 
+            this.txt値2_2.Location = new System.Drawing.Point(216, 164);
+            this.txt値2_2.Name = "txt値2_2";
+            this.txt値2_2.Size = new System.Drawing.Size(104, 27);
+            this.txt値2_2.TabIndex = 8;
+            // 
+            // cmb演算子2
+            // 
+            this.cmb演算子2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb演算子2.Location = new System.Drawing.Point(328, 164);
+            this.cmb演算子2.Name = "cmb演算子2";
+            this.cmb演算子2.Size = new System.Drawing.Size(136, 27);
+            this.cmb演算子2.TabIndex = 9;
+            // 
+            // cmb論理2
+            // 
+            this.cmb論理2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb論理2.Items.AddRange(new object[] { "", "かつ", "または" });
+            this.cmb論理2.Location = new System.Drawing.Point(8, 200);
+            this.cmb論理2.Name = "cmb論理2";
+            this.cmb論理2.Size = new System.Drawing.Size(88, 27);
+            this.cmb論理2.TabIndex = 10;
+            // 
+            // uc選択列名3
+            // 
+            this.uc選択列名3.Location = new System.Drawing.Point(104, 200);
+            this.uc選択列名3.mmSelectedColumn = null;
+            this.uc選択列名3.Name = "uc選択列名3";
+            this.uc選択列名3.Size = new System.Drawing.Size(300, 27);
+            this.uc選択列名3.TabIndex = 11;
+            // 
+            // txt値3_1
+            // 
+            this.txt値3_1.Location = new System.Drawing.Point(104, 236);
+            this.txt値3_1.Name = "txt値3_1";
+            this.txt値3_1.Size = new System.Drawing.Size(104, 27);
+            this.txt値3_1.TabIndex = 12;
+            // 
+            // txt値3_2
+            // 
+            this.txt値3_2.Location = new System.Drawing.Point(216, 236);
+            this.txt値3_2.Name = "txt値3_2";
+            this.txt値3_2.Size = new System.Drawing.Size(104, 27);
+            this.txt値3_2.TabIndex = 13;
+            // 
+            // cmb演算子3
+            // 
+            this.cmb演算子3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb演算子3.Location = new System.Drawing.Point(328, 236);
+            this.cmb演算子3.Name = "cmb演算子3";
+            this.cmb演算子3.Size = new System.Drawing.Size(136, 27);
+            this.cmb演算子3.TabIndex = 14;
+            // 
             // Form集計条件編集
             // 
-            this.ClientSize = new System.Drawing.Size(584, 200);
+            this.ClientSize = new System.Drawing.Size(584, 324);
             this.Controls.Add(this.lblデータ項目);
             this.Controls.Add(this.uc選択列名1);
             this.Controls.Add(this.lbl条件);
             this.Controls.Add(this.txt値1);
             this.Controls.Add(this.txt値2);
             this.Controls.Add(this.cmb演算子);
+            this.Controls.Add(this.cmb論理1);
+            this.Controls.Add(this.uc選択列名2);
+            this.Controls.Add(this.txt値2_1);
+            this.Controls.Add(this.txt値2_2);
+            this.Controls.Add(this.cmb演算子2);
+            this.Controls.Add(this.cmb論理2);
+            this.Controls.Add(this.uc選択列名3);
+            this.Controls.Add(this.txt値3_1);
+            this.Controls.Add(this.txt値3_2);
+            this.Controls.Add(this.cmb演算子3);
             this.Name = "Form集計条件編集";
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -82,5 +180,15 @@ namespace mm80Plg集計
         private System.Windows.Forms.ComboBox cmb演算子;
         private System.Windows.Forms.TextBox txt値1;
         private System.Windows.Forms.TextBox txt値2;
+        private System.Windows.Forms.ComboBox cmb論理1;
+        private mm70toolbox項目条件.uc選択列名 uc選択列名2;
+        private System.Windows.Forms.TextBox txt値2_1;
+        private System.Windows.Forms.TextBox txt値2_2;
+        private System.Windows.Forms.ComboBox cmb演算子2;
+        private System.Windows.Forms.ComboBox cmb論理2;
+        private mm70toolbox項目条件.uc選択列名 uc選択列名3;
+        private System.Windows.Forms.TextBox txt値3_1;
+        private System.Windows.Forms.TextBox txt値3_2;
+        private System.Windows.Forms.ComboBox cmb演算子3;
     }
 }

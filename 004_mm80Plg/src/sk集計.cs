@@ -97,10 +97,10 @@ namespace mm80Plg集計
             横軸条件List = xLoad条件(c.横軸条件, "横軸条件", c.横軸条件title);
             前提条件List = xLoad条件(c.前提条件, "前提条件", c.前提条件title);
 
-            // 区分位置は区切りを含めた1から始まる位置、昇順に入れると元の位置に戻る
+            // 区分位置は区切りを含めた1から始まる位置、昇順に入れると元の位置に戻る。区切りを飛ばすのは分布図の集計だけなので、分布図にだけ入れる
             var 区分title = xSplit(c.区分title);
             var 区分位置 = xSplit(c.区分位置);
-            for (int i = 0; i < 区分位置.Length; i++)
+            for (int i = 0; skType == (int)sk管理.sk集計種別.sk分布図 && i < 区分位置.Length; i++)
             {
                 var jk = new sk条件();
                 jk.cnType = (int)sk管理.sk条件種別.sk区切り;
