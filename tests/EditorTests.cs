@@ -60,12 +60,13 @@ namespace mmTests
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
+                var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.DialogResult == DialogResult.None);
                 if (f == null) return;
-                timer.Stop();
                 var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                if (text != null) { msg = (string)text.GetValue(f); f.Close(); }
-                else 画面(f);
+                // a message box is answered on every tick until it has gone; a window is handed over once
+                if (text != null) { msg = msg ?? (string)text.GetValue(f); f.DialogResult = DialogResult.OK; return; }
+                timer.Stop();
+                画面(f);
             };
             timer.Start();
             操作();
