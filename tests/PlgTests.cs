@@ -45,6 +45,19 @@ namespace mmTests
             Assert.Equal(type == (int)sk管理.sk集計種別.sk評価表 ? c.前年度 : (int?)null, sk.評価表設定?.前年度);
         }
 
+        // 区切り rows go into a 分布図's 縦軸 list only: the other engines take every 縦軸 row as a condition.
+        [Fact]
+        public void 区切り_only_for_分布図()
+        {
+            var sk = new sk集計(new sk管理());
+            sk.doLoad(Path.Combine(実行環境.フォルダ.AppFolderPath, "設定", "集計", "標準集計", "分布図01.xml"));
+            Assert.True(sk.Exist区切り());
+            sk.mm集計条件.type = "集計表";
+            mm70toolbox検索条件.mmEngSave検索条件.doSave(Path.Combine(Dir, "集計表.xml"), sk.mm集計条件);
+            sk.doLoad(Path.Combine(Dir, "集計表.xml"));
+            Assert.False(sk.Exist区切り());
+        }
+
         // First run copies Template into マイフォルダ; hidden folders are skipped; the active folder survives a reload
         // unless 集計表4.0/5.0/6.0 exist (the highest wins); an unreadable file is reported once until the list is cleared.
         [Fact]
