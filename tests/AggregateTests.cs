@@ -18,15 +18,8 @@ namespace mmTests
         public AggregateTests()
         {
             var dir = Path.Combine(Path.GetTempPath(), "mmTests", Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("MM_SETTINGS_DIR", Path.Combine(dir, "設定"));
-            Environment.SetEnvironmentVariable("MM_OUTPUT_DIR", Path.Combine(dir, "出力"));
-            Environment.SetEnvironmentVariable("MM_DATABASE", Path.Combine(dir, "mm50.db"));
-            mmHost.HostDatabase.doPrepare();
-            mm80Plg集計共通.mmProgress += s => { };
-            mm80Plg集計共通.mmActive団体 = 団体一覧.get団体(1);
-            skMng.doInit(実行環境.フォルダ.設定フォルダ);
-            skMng.set集計年度(2024);
-            mm80Plg集計共通.mm集計条件フォルダ管理.doCreateフォルダ("", skMng, true);
+            TestHost.Folders(dir);
+            TestHost.Start集計(skMng);
         }
 
         static string FY(int y, string t = "") { return t + "[実施年月日] between '" + y + "/04/01' and '" + (y + 1) + "/03/31'"; }

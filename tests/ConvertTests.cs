@@ -22,8 +22,7 @@ namespace mmTests
 
         public ConvertTests()
         {
-            Environment.SetEnvironmentVariable("MM_SETTINGS_DIR", Path.Combine(Dir, "設定"));
-            Environment.SetEnvironmentVariable("MM_DATABASE", Path.Combine(Dir, "mm50.db"));
+            TestHost.Folders(Dir);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Dir);   // Mono keeps the plug-in's user.config there
             Directory.CreateDirectory(Old);
             // Two organisations; the second one's common view has no ＨｂＡ１ｃ.

@@ -22,9 +22,7 @@ namespace mmTests
 
         public EditorTests()
         {
-            Environment.SetEnvironmentVariable("MM_SETTINGS_DIR", Path.Combine(Dir, "設定"));
-            Environment.SetEnvironmentVariable("MM_OUTPUT_DIR", Path.Combine(Dir, "出力"));
-            Environment.SetEnvironmentVariable("MM_DATABASE", Path.Combine(Dir, "mm50.db"));
+            TestHost.Folders(Dir);
             mm40Database.doSqlExec("create table t ([個人番号] int, [個人_名前漢字] nvarchar(20), [性別] int, [年齢] int, [実施年月日] datetime, [ＨｂＡ１ｃ] real);"
                 + " insert into t values (1, '山田', 1, 50, '2023-05-01', 5.4), (2, '佐藤', 2, 60, '2023-06-01', 6.7), (3, '佐藤', 1, 40, '2023-07-01', 6.1);"
                 + " create view mm40_d001_共通_v as select * from t;");

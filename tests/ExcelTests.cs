@@ -20,15 +20,8 @@ namespace mmTests
 
         public ExcelTests()
         {
-            Environment.SetEnvironmentVariable("MM_SETTINGS_DIR", Path.Combine(Dir, "設定"));
-            Environment.SetEnvironmentVariable("MM_OUTPUT_DIR", Path.Combine(Dir, "出力"));
-            Environment.SetEnvironmentVariable("MM_DATABASE", Path.Combine(Dir, "mm50.db"));
-            mmHost.HostDatabase.doPrepare();
-            mm80Plg集計共通.mmProgress += s => { };
-            mm80Plg集計共通.mmActive団体 = 団体一覧.get団体(1);
-            skMng.doInit(実行環境.フォルダ.設定フォルダ);
-            skMng.set集計年度(2024);
-            mm80Plg集計共通.mm集計条件フォルダ管理.doCreateフォルダ("", skMng, true);
+            TestHost.Folders(Dir);
+            TestHost.Start集計(skMng);
             sks = new List<sk集計> { skMng.Active集計条件フォルダ().get集計条件("集計表01"), skMng.Active集計条件フォルダ().get集計条件("分布図01") };
             skMng.exportHTML2(sks, "");
         }

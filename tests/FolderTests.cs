@@ -22,9 +22,7 @@ namespace mmTests
 
         public FolderTests()
         {
-            Environment.SetEnvironmentVariable("MM_SETTINGS_DIR", Path.Combine(Dir, "設定"));
-            Environment.SetEnvironmentVariable("MM_OUTPUT_DIR", Path.Combine(Dir, "出力"));
-            Environment.SetEnvironmentVariable("MM_DATABASE", Path.Combine(Dir, "mm50.db"));
+            TestHost.Folders(Dir);
             mmHost.HostDatabase.doPrepare();
             mm80Plg集計共通.mm集計条件フォルダ管理.Active集計条件フォルダ = null;
             new mmPlugin().doShow(new mmPluginParameter { 団体 = 団体一覧.get団体(1), 健診年度 = new DateTime(2024, 4, 1) });

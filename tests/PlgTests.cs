@@ -16,9 +16,7 @@ namespace mmTests
 
         public PlgTests()
         {
-            Environment.SetEnvironmentVariable("MM_SETTINGS_DIR", Path.Combine(Dir, "設定"));
-            Environment.SetEnvironmentVariable("MM_OUTPUT_DIR", Path.Combine(Dir, "出力"));
-            Environment.SetEnvironmentVariable("MM_DATABASE", Path.Combine(Dir, "mm50.db"));
+            TestHost.Folders(Dir);
         }
 
         // Each shipped type gives the lists, 区分 rows, colours and type settings that its file holds.

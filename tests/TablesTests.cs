@@ -13,7 +13,7 @@ namespace mmTests
         public TablesTests()
         {
             var dir = Path.Combine(Path.GetTempPath(), "mmTablesTests", Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("MM_DATABASE", Path.Combine(dir, "mm50.db"));
+            TestHost.Folders(dir);
         }
 
         static int Count(string sql) { return mm40Database.sqlCInt(mm40Database.doSqlQuery(sql).Rows[0][0]); }

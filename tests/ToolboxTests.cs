@@ -20,8 +20,7 @@ namespace mmTests
 
         public ToolboxTests()
         {
-            Environment.SetEnvironmentVariable("MM_SETTINGS_DIR", Path.Combine(Dir, "設定"));
-            Environment.SetEnvironmentVariable("MM_DATABASE", Path.Combine(Dir, "mm50.db"));
+            TestHost.Folders(Dir);
         }
 
         static mm50検索条件_項目 項目(string kind, string col, Op op, string v1, string v2)

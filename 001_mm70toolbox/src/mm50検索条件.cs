@@ -125,7 +125,7 @@ namespace mm70toolbox検索条件
         string xJoin(Func<mm50検索条件_項目, string> f, string open, string word, string close)
         {
             string s = null;
-            var cs = new[] { 条件1, 条件2, 条件3 };
+            var cs = 項目一覧;
             var ops = new[] { mmOp論理_e.and, 論理1, 論理2 };
             for (int i = 0; i < 3; i++)
             {
