@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using mm50simple;
 using mm80Plg集計;
 using Xunit;
@@ -128,6 +129,19 @@ namespace mmTests
             string page = new skWebLocalweb(skMng).GetPage("http://localhost:12346/見本市/集計/a/2024/" + sk.ts + "_" + name + "/" + cell, "(1=1)", ref path);
             Assert.Equal(page, File.ReadAllText(path));
             Assert.Equal(n * rowsPerPerson, Table(page, 1).Count - 1);
+        }
+
+        // Without 二行出力 a 評価表 cell opens the host's simple list with the cell's rows.
+        [Fact]
+        public void 評価表_cell_opens_the_simple_list()
+        {
+            var sk = Get("評価表01");
+            int n = Cell(Table(Export(sk, "(1=1)")), "2024年度", 5);
+            string path = "";
+            Assert.Null(TestHost.画面で(() => new skWebLocalweb(skMng).GetPage("http://localhost:12346/見本市/集計/a/2024/" + sk.ts + "_評価表01/1_2", "(1=1)", ref path)));
+            var list = Application.OpenForms.Cast<Form>().Last(f => f.Text.StartsWith("一覧表示"));
+            list.Close();
+            Assert.Equal("一覧表示（" + n + "件）", list.Text);
         }
 
         // Bounds grow whatever the order of writes; rows before the first 区切り are drawn under an unlabelled cell.

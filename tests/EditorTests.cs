@@ -8,6 +8,7 @@ using mm70toolbox検索条件;
 using mm70toolbox項目条件;
 using mm80Plg集計;
 using Xunit;
+using static mmTests.TestHost;
 
 namespace mmTests
 {
@@ -28,55 +29,6 @@ namespace mmTests
                 + " create view mm40_d001_共通_v as select * from t;");
             mm80Plg集計共通.mmActive団体 = 団体;
             skMng = new sk管理();
-        }
-
-        static T 欄<T>(object o, string name) where T : class
-        {
-            for (var t = o.GetType(); t != null; t = t.BaseType)
-            {
-                var f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (f != null) return f.GetValue(o) as T;
-            }
-            return null;
-        }
-
-        static void 押す(object o, string handler)
-        {
-            for (var t = o.GetType(); ; t = t.BaseType)
-            {
-                var m = t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (m != null) { m.Invoke(o, new object[] { null, EventArgs.Empty }); return; }
-            }
-        }
-
-        /// <summary>
-        /// Runs 操作; the modal window it opens is handed to 画面, a message box is closed and its text returned.
-        /// </summary>
-        static string 画面で(Action 操作, Action<Form> 画面 = null)
-        {
-            string msg = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.DialogResult == DialogResult.None);
-                if (f == null) return;
-                var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                // a message box is answered on every tick until it has gone; a window is handed over once
-                if (text != null) { msg = msg ?? (string)text.GetValue(f); f.DialogResult = DialogResult.OK; return; }
-                timer.Stop();
-                画面(f);
-            };
-            timer.Start();
-            操作();
-            timer.Stop();
-            return msg;
-        }
-
-        static void 選ぶ(ListView lv, params int[] rows)
-        {
-            // a list on a hidden tab page keeps no selection
-            for (Control c = lv; c != null; c = c.Parent) if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
-            foreach (ListViewItem x in lv.Items) x.Selected = rows.Contains(x.Index);
         }
 
         sk集計 読む(string path)

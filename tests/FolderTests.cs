@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using mm50simple;
 using mm80Plg集計;
 using Xunit;
+using static mmTests.TestHost;
 
 namespace mmTests
 {
@@ -35,11 +36,6 @@ namespace mmTests
         }
 
         static T 部品<T>(Form f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
-
-        static void 押す(Form f, string handler)
-        {
-            f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
-        }
 
         /// <summary>
         /// Runs 操作; a message box is answered OK and its text kept; an InputBox gets the next answer (null keeps its
@@ -191,6 +187,39 @@ namespace mmTests
             Assert.Equal(削除, 応答(() => 押す(f, "btnDeleteFolder_Click")));
             Assert.Equal(new[] { "B" }, Directory.GetDirectories(Root).Select(Path.GetFileName));
             Assert.False(f.Visible);
+        }
+
+        // A modal window is disposed once it has closed: under Mono a collection that finalizes an owned window relays
+        // out its owner, whose font may be gone, and the process ends.
+        [Fact]
+        public void 閉じた画面は破棄される()
+        {
+            var 画面 = new List<Form>();
+            Action<Form> 閉じる = d => { 画面.Add(d); d.DialogResult = DialogResult.Cancel; };
+            var lv = 部品<ListView>(main, "lvマイ集計");
+            TestHost.選ぶ(lv, lv.Items.Cast<ListViewItem>().First(x => x.Text == "変化図01").Index);
+            画面で(() => 押す(main, "btnマイ集計変更_Click"), ed =>
+            {
+                var uc = 欄<uc条件一覧編集>(ed, "uc条件一覧編集_縦軸");
+                TestHost.選ぶ(欄<ListView>(uc, "listView1"), 1);
+                foreach (var h in new[] { "btAdd_Click", "btEdit_Click", "btnContAdd_Click", "btn色_Click" }) 画面で(() => 押す(uc, h), 閉じる);
+                画面で(() => 押す(ed, "btn色変更_Click"), 閉じる);
+                閉じる(ed);
+            });
+            画面で(() => 押す(main, "btn一覧表_Click"), 閉じる);
+            画面で(() => 押す(main, "cmdMoveFolder_Click"), 閉じる);
+            画面で(() => 押す(main, "btnChangeFolder_Click"), f =>
+            {
+                選ぶ(f, "集計表01");
+                画面で(() => 押す(f, "cmdMoveFolder_Click"), 閉じる);
+                閉じる(f);
+            });
+            Assert.Equal(10, 画面.Count);
+            Assert.All(画面, d => Assert.True(d.IsDisposed, d.GetType().Name));
+            画面.Clear();
+            main.Dispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         // The converter opens from the output folder's DLL; what it writes shows after 再描画.

@@ -257,6 +257,7 @@ namespace mm80Plg集計
 			frm.mm集計 = sk;
 			frm.skMng = skMng;
 
+			using (frm)
 			if (frm.ShowDialog(this) == DialogResult.OK)
 			{
 				if (cmbMyフォルダ.SelectedItem != null)
@@ -426,7 +427,7 @@ namespace mm80Plg集計
 		private void btnChangeFolder_Click(object sender, EventArgs e)
 		{
 			//新規条件
-			var frm = new Form新規条件();
+			using var frm = new Form新規条件();
 			frm.doInit(skMng, cmbMyフォルダ.SelectedItem.ToString());
 			if (frm.ShowDialog(this) == DialogResult.OK)
 			{
@@ -513,6 +514,7 @@ namespace mm80Plg集計
 			frm.mm集計 = skMng.defaultSk一覧表;
 			frm.skMng = skMng;
 
+			using (frm)
 			if (frm.ShowDialog(this) == DialogResult.OK)
 			{
 			}
@@ -542,7 +544,7 @@ namespace mm80Plg集計
 			lv = lv標準;
 
 
-			Form集計条件フォルダ移動 frm = new Form集計条件フォルダ移動();
+			using Form集計条件フォルダ移動 frm = new Form集計条件フォルダ移動();
 
 			frm.SetFolders("");
 

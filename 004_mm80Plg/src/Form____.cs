@@ -359,7 +359,7 @@ namespace mm80Plg集計
                 return;
             }
 
-            Form集計条件フォルダ移動 frmフォルダ = new Form集計条件フォルダ移動();
+            using Form集計条件フォルダ移動 frmフォルダ = new Form集計条件フォルダ移動();
 
             // An empty folder name is passed when the source is the standard list, so the folder
             // dialog is not tied to the current user folder.

@@ -231,7 +231,7 @@ namespace mm80Plg集計
 
         private void btn色変更_Click(object sender, EventArgs e)
         {
-            dlgColor dlgcolor = new mm80Plg集計.dlgColor();
+            using dlgColor dlgcolor = new mm80Plg集計.dlgColor();
             dlgcolor.ActiveSk変化図 = mm集計.変化図設定;
 
             // Settings are replaced only on OK. The new marks live in mm集計 and are written to

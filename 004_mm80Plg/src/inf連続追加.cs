@@ -8,7 +8,7 @@ namespace mm80Plg集計
     /// <summary>
     /// 連続追加画面（数値の連続値域・文字の一括追加）
     /// </summary>
-    internal interface inf連続追加
+    internal interface inf連続追加 : System.IDisposable
     {
         string 列名 { set; }
         mm団体 mmActive団体 { set; }

@@ -538,7 +538,7 @@ namespace mm80Plg集計
         {
             try
             {
-                var frm = GetForm("新規項目", null);
+                using var frm = GetForm("新規項目", null);
                 if (frm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
                     var cn = frm.mm条件;
@@ -668,7 +668,7 @@ namespace mm80Plg集計
 
                 // The edit form gets the current title and condition. On OK, both the title and
                 // the Tag are replaced.
-                var frm = GetForm(frm_title, cn);
+                using var frm = GetForm(frm_title, cn);
 
                 if (frm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
@@ -876,7 +876,7 @@ namespace mm80Plg集計
 
                 // 
                 ListViewItem.ListViewSubItem wSub = null;
-                var frm = new dlgColor2();
+                using var frm = new dlgColor2();
                 string wstr = "0";
                 // Rows built without a colour value have no third subitem. One is added on OK.
                 if (item.SubItems.Count > 2)
@@ -952,6 +952,7 @@ namespace mm80Plg集計
             frm.mmActive団体 = mmActive団体;
             frm.doShow();
 
+            using (frm)
             if (frm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {
                 //〜まで追加

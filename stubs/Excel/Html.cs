@@ -28,7 +28,7 @@ namespace Microsoft.Office.Interop.Excel
             {
                 if (!m.Groups[2].Success)
                 {
-                    if (skip == 0 && !m.Value.StartsWith("<!")) (cell ?? line).Append(WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(m.Value, @"\s+", " "), "&nbsp(?!;)", "&nbsp;")));
+                    if (skip == 0 && !m.Value.StartsWith("<!")) (cell ?? line).Append(WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(m.Value, "[ \t\r\n]+", " "), "&nbsp(?!;)", "&nbsp;")));
                     continue;
                 }
                 bool end = m.Groups[1].Length > 0;

@@ -18,7 +18,7 @@ namespace Norrevo.Multimarker.mm50SimpleList
 
         public override void doShow(mmPluginParameter pa)
         {
-            string sql = "select * from [" + pa.団体.Tables.sql共通 + "]";
+            string sql = "select * from [" + pa.団体.Tables.sql共通 + "] as mm";   // the aggregation's filters name the rows mm
             if (!string.IsNullOrWhiteSpace(pa.args[0])) sql += " where " + pa.args[0];
             if (pa.args.Length > 1 && !string.IsNullOrWhiteSpace(pa.args[1])) sql += " order by " + pa.args[1];
             DataTable dt = mm40Database.doSqlQuery(sql);
