@@ -190,7 +190,7 @@ namespace mmTests
         }
 
         // A modal window is disposed once it has closed: under Mono a collection that finalizes an owned window relays
-        // out its owner, whose font may be gone, and the process ends.
+        // out its owner, whose font may be gone, and can end the process.
         [Fact]
         public void 閉じた画面は破棄される()
         {
