@@ -131,6 +131,24 @@ namespace mmTests
             Assert.Equal(n * rowsPerPerson, Table(page, 1).Count - 1);
         }
 
+        // A page past the end of a list, and the 変化図一覧 of a cell whose filter selects nobody, are lists of no one.
+        [Fact]
+        public void Drill_down_past_the_end_or_of_nobody_is_empty()
+        {
+            var sk = Get("評価表01");
+            sk.is二行出力 = true;
+            Export(sk, "(1=1)");
+            string path = "";
+            string page = new skWebLocalweb(skMng).GetPage("http://localhost:12346/見本市/集計/a/2024/" + sk.ts + "_評価表01/1_2?page=99", "(1=1)", ref path);
+            Assert.Single(Table(page, 1));
+            var v = Get("変化図01");
+            v.変化図設定.is一覧表表示 = false;
+            Export(v, "(1=1)");
+            page = new skWebLocalweb(skMng).GetPage("http://localhost:12346/見本市/集計/a/2024/" + v.ts + "_変化図01/2_2", "([年齢] >= 200)", ref path);
+            Assert.DoesNotContain("エラー", page);
+            Assert.Single(Table(page, 1));
+        }
+
         // Without 二行出力 a 評価表 cell opens the host's simple list with the cell's rows.
         [Fact]
         public void 評価表_cell_opens_the_simple_list()

@@ -56,6 +56,19 @@ namespace mmTests
             Assert.Contains("項目=B6:B9=5.5以下;5.6～5.9;6.0～6.4;6.5以上", book);
         }
 
+        // Each linked picture of a page is replaced by the picture saved beside it.
+        [Fact]
+        public void Linked_pictures_become_embedded_ones()
+        {
+            string page = Path.Combine(Dir, "出力", "図.html");
+            File.WriteAllText(page, "<html><body><img src=\"a.png\"><img src=\"b.png\"></body></html>");
+            File.WriteAllBytes(Path.ChangeExtension(page, ".png"), new byte[0]);
+            new libExcel(skMng).DoAddHTmlFiles(new List<string> { page });
+            string book = File.ReadAllText(Path.Combine(Dir, "出力", "Excel", "Book1.txt"));
+            Assert.Equal(2, Regex.Matches(book, "msoPicture").Count);
+            Assert.DoesNotContain("msoLinkedPicture", book);
+        }
+
         [Fact]
         public void Close_tab_asks_and_refuses_the_last_tab()
         {

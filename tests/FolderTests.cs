@@ -141,6 +141,9 @@ namespace mmTests
             Assert.Equal(new[] { "同じ名前の条件がすでにあります　別の名前にしてください" }, 応答(() => 押す(f, "cmdCopy_Click"), (string)null));
             選ぶ(f, "集計表01のコピー");
             Assert.Equal(new[] { "同じ名前の条件がすでにあります　別の名前にしてください" }, 応答(() => 押す(f, "cmdRename_Click"), "分布図01"));
+            var 使えない = new[] { "「a:b」この名前はフォルダ名に使用できません。" };
+            Assert.Equal(使えない, 応答(() => 押す(f, "cmdRename_Click"), "a:b"));
+            Assert.Equal(使えない, 応答(() => 押す(f, "cmdCopy_Click"), "a:b"));
             選ぶ(f, "集計表01のコピー");
             Assert.Empty(応答(() => 押す(f, "cmdRename_Click"), "C"));
             Assert.Equal(new[] { "C", "分布図01", "変化図01", "評価表01", "集計表01" }, 条件("マイフォルダ"));

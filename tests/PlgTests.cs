@@ -69,10 +69,12 @@ namespace mmTests
             Assert.Equal(template.OrderBy(x => x), Directory.GetFiles(root + "\\マイフォルダ").Select(Path.GetFileName).OrderBy(x => x));
 
             foreach (var d in new[] { ".隠し", "B" }) mgr.AddFolder(d);
+            File.Copy(Path.Combine(実行環境.フォルダ.AppFolderPath, "設定", "集計", "設定", "一覧表.xml"), root + "\\B\\一覧.xml");
             mgr.Active集計条件フォルダ = mgr.集計条件フォルダ一覧["マイフォルダ"];
             mgr.doLoad();
             Assert.Equal(new[] { "B", "マイフォルダ" }, mgr.集計条件フォルダ一覧.Keys.OrderBy(x => x));
             Assert.Equal("マイフォルダ", mgr.Active集計条件フォルダ.title);
+            Assert.Equal("一覧", mgr.集計条件フォルダ一覧["B"].get集計一覧(sk管理.sk集計種別.sk一覧表).Single().name);
 
             foreach (var d in new[] { "集計表5.0", "集計表4.0" }) mgr.AddFolder(d);
             mgr.doLoad();
@@ -89,6 +91,30 @@ namespace mmTests
             timer.Stop();
             Assert.Equal(1, boxes);
             Assert.False(mgr.Active集計条件フォルダ.Exist集計条件("壊れた"));
+
+            // the active folder (B) deleted: the first one left becomes active
+            foreach (var d in new[] { "集計表5.0", "集計表4.0", "B" }) Directory.Delete(root + "\\" + d, true);
+            mgr.doLoad();
+            Assert.Same(mgr.集計条件フォルダ一覧["マイフォルダ"], mgr.Active集計条件フォルダ);
+        }
+
+        // A list row's text starts after its icon, wherever the cell starts.
+        [Fact]
+        public void List_text_starts_after_the_icon()
+        {
+            using (var lv = new ListView { SmallImageList = new ImageList(), View = View.Details })
+            using (var bmp = new System.Drawing.Bitmap(400, 20))
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+            {
+                lv.Columns.Add("a", 200);
+                lv.SmallImageList.Images.Add("Filter", new System.Drawing.Bitmap(16, 16));
+                var item = lv.Items.Add("WWWW", "Filter");
+                g.Clear(System.Drawing.Color.White);
+                var draw = typeof(mmListViewDraw).GetMethod("lvDrawSubItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                draw.Invoke(new mmListViewDraw(), new object[] { lv, new DrawListViewSubItemEventArgs(g, new System.Drawing.Rectangle(100, 0, 200, 20), item, item.SubItems[0], 0, 0, lv.Columns[0], 0) });
+                int x = Enumerable.Range(0, 400).First(i => Enumerable.Range(0, 20).Any(y => bmp.GetPixel(i, y).R < 128));
+                Assert.InRange(x, 118, 140);
+            }
         }
     }
 }

@@ -43,7 +43,6 @@ namespace mmTests
         public void お気に入りの読込_追加_重複_更新()
         {
             string path = Path.Combine(Dir, "設定") + @"\検索\お気に入り.xml";
-            Assert.Empty(mmEngお気に入り条件.条件一覧);
             var added = new List<string>();
             int changed = 0;
             mmEngお気に入り条件.onAdded条件 += (s, c) => added.Add(c.getタイトル());

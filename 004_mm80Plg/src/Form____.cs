@@ -285,6 +285,10 @@ namespace mm80Plg集計
             // command.
             if (word != "")
             {
+                if (!IsFolderName(word))
+                {
+                    return;
+                }
                 string file新 = ((mmp80集計条件フォルダ)lvTarget.Tag).getFileName(word + ".xml");
                 string file旧 = ((mmp80集計条件フォルダ)lvTarget.Tag).getFileName(oldWord + ".xml");
 
@@ -327,6 +331,10 @@ namespace mm80Plg集計
             string word = Microsoft.VisualBasic.Interaction.InputBox("集計条件のコピー先の名前を指定してください", caption, oldWord + "のコピー");
             if (word != "")
             {
+                if (!IsFolderName(word))
+                {
+                    return;
+                }
                 string file新 = ((mmp80集計条件フォルダ)lvTarget.Tag).getFileName(word + ".xml");
                 string file旧 = ((mmp80集計条件フォルダ)lvTarget.Tag).getFileName(oldWord + ".xml");
 

@@ -547,7 +547,7 @@ namespace mm80Plg集計
             else if (Col == 0)
             {
                 jk縦 = this.xGet縦軸条件(sk, Row);
-                sql集計 = jk縦.getSqlWhere() + " and " + sqlBase;
+                sql集計 = this.xGetSql縦軸(sk, Row, jk縦) + " and " + sqlBase;
                 tl = jk縦.title;
             }
             else if (Row == 0)
@@ -560,7 +560,7 @@ namespace mm80Plg集計
             {
                 jk縦 = this.xGet縦軸条件(sk, Row);
                 j横 = sk.横軸条件List[Col - 1];
-                sql集計 = jk縦.getSqlWhere() + " and " + j横.getSqlWhere() + " and " + sqlBase;
+                sql集計 = this.xGetSql縦軸(sk, Row, jk縦) + " and " + j横.getSqlWhere() + " and " + sqlBase;
                 tl = jk縦.title + " で " + j横.title;
             }
             tbl = jk.do集計(basicSk, true, sql集計, page, null);
@@ -595,6 +595,14 @@ namespace mm80Plg集計
             }
 
             return jk;
+        }
+        /// <summary>
+        /// 縦軸の行の条件。主の行は集計と同じく、最初に当てはまる行の人だけ（再掲の行は条件そのまま）
+        /// </summary>
+        private string xGetSql縦軸(sk集計 sk, int Row, sk条件 jk縦)
+        {
+            if (Row > sk.縦軸条件List.Count) return jk縦.getSqlWhere();
+            return "(CASE " + string.Concat(sk.縦軸条件List.Take(Row).Select((jk, i) => "WHEN " + jk.getSqlWhere() + " THEN " + (i + 1) + " ")) + "END) = " + Row;
         }
         /// <summary>
         /// 縦軸合計（縦軸合計欄は、全ての縦軸条件をOr条件でつないだ値になる）

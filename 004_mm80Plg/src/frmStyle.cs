@@ -344,6 +344,7 @@ namespace mm80Plg集計
 			}
 			catch (Exception ex)
 			{
+				Cursor = Cursors.Default;
 				MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
 			}
 		}
@@ -555,6 +556,7 @@ namespace mm80Plg集計
 			sf.FormatFlags |= StringFormatFlags.NoWrap;
 			e.Graphics.FillRectangle(backColorBrush, e.Bounds);		//fill tab header background
 			e.Graphics.DrawString(this.tabControl1.TabPages[e.Index].Text, font, fontColorBrush, rect, sf);  //draw tab header text
+			backColorBrush.Dispose(); fontColorBrush.Dispose(); font.Dispose(); sf.Dispose();
 		}
 
 		//ドキュメント読み込み完了後に、Document の mouseover イベント

@@ -34,8 +34,10 @@ namespace mm80Plg集計
                 Excel.Workbook wsSrc = wbs.Open(f);
                 Excel.Worksheet sheet = xls.ActiveSheet as Excel.Worksheet;
                 //クリッカブルマップを削除する。
-                foreach (Excel.Hyperlink link in sheet.Hyperlinks)
+                // From the last link back, since each Delete shifts the ones after it.
+                for (int i = sheet.Hyperlinks.Count; i >= 1; i--)
                 {
+                    Excel.Hyperlink link = sheet.Hyperlinks.Item(i);
                     Excel.Range ra = link.Range;
                     // Deleting the link resets the cell format, so the fill colour is saved first
                     // and put back after the border.
@@ -82,8 +84,10 @@ namespace mm80Plg集計
                 wb.Activate();
                 wsDest.Name = sheet.Name;
                 wsDest.Activate();
-                foreach (Excel.Shape w in wsDest.Shapes)
+                // From the last shape back: the added picture goes after it and the deleted one shifts only those after it.
+                for (int i = wsDest.Shapes.Count; i >= 1; i--)
                 {
+                    Excel.Shape w = wsDest.Shapes.Item(i);
                     if (w.Type == MsoShapeType.msoLinkedPicture)
                     {
                         // The embedded picture is expected beside the report with the same name

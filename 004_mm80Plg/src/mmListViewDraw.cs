@@ -66,8 +66,9 @@ namespace mm80Plg集計
 				//項目に設定された色で描画する
 				textBrush = new SolidBrush(e.Item.ForeColor);
 				//背景を項目に設定された色で塗りつぶす
+				using (var backBrush = new SolidBrush(e.Item.BackColor))
 				e.Graphics.FillRectangle(
-					new SolidBrush(e.Item.BackColor), e.Bounds);
+					backBrush, e.Bounds);
 			}
 
 			if((e.ColumnIndex == 0) && (e.Item.ImageList != null))
@@ -98,10 +99,9 @@ namespace mm80Plg集計
 
 					e.Graphics.DrawImage(img, rcImage);
 
-					// rcImage.X already includes rc.X, so the text shift grows with the cell's
-					// left offset.
-					rc.X += rcImage.X * 2 + rcImage.Width;
-					rc.Width -= rcImage.X + rcImage.Width;
+					// The text starts after the image and its margins; h is the image's offset in the cell.
+					rc.X += h * 2 + rcImage.Width;
+					rc.Width -= h + rcImage.Width;
 				}
 			}
 
@@ -111,6 +111,7 @@ namespace mm80Plg集計
 				e.Graphics, e.SubItem.Text, e.Item.Font, rc,
 				((SolidBrush)textBrush).Color,
 				TextFormatFlags.EndEllipsis);
+			if (!e.Item.Selected) textBrush.Dispose();
 		}
 	}
 

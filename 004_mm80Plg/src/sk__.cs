@@ -476,7 +476,7 @@ namespace mm80Plg集計
         private string xDateValue(string v)
         {
             // Normalises any date text that can be parsed into a quoted yyyy/MM/dd literal.
-            return "'" + string.Format("{0:yyyy/MM/dd}", DateTime.Parse(v)) + "'";
+            return "'" + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy/MM/dd}", DateTime.Parse(v)) + "'";
         }
 
         private static string xEscape(string v)

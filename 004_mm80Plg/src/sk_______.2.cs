@@ -367,10 +367,10 @@ namespace mm80Plg集計
                     style = "";
                 }
 
-                // The label index comes from 縦軸 yet indexes 横軸条件List; values above the list size
+                // The label index comes from 縦軸 yet indexes 横軸条件List; values past the list's end
                 // show "？".
                 Rows = mm50simple.mm40Database.sqlCInt(dr["縦軸"]);
-                if (Rows > sk.横軸条件List.Count)
+                if (Rows >= sk.横軸条件List.Count)
                 {
                     resultTitle = "？";
                 }

@@ -314,8 +314,8 @@ namespace mm80Plg集計
             for (j = 1; j <= iMax; j++)
             {
                 // Stops when the last result row is used, so the last page may hold fewer than 100
-                // people.
-                if(jkc == dt.Rows.Count)
+                // people, and a page past the end holds none.
+                if(jkc >= dt.Rows.Count)
                 {
                     break;
                 }

@@ -93,9 +93,8 @@ namespace mm80Plg集計 {
             sql = sql.Replace("{colname}", xColName).Replace("{sqlwhere}", sql前提条件);
             System.Diagnostics.Debug.WriteLine(sql);
             System.Data.DataTable dt = mm50simple.mm40Database.doSqlQuery(sql);
-            // A null min or max comes back as an empty string, and double.Parse throws on it. An
-            // empty selection therefore fails here and does not fall back to 0..2.
-            if (dt.Rows.Count > 0) {
+            // An empty selection gives one row of nulls and keeps the range 0..2.
+            if (dt.Rows.Count > 0 && dt.Rows[0][0] != DBNull.Value) {
                 xMin = Math.Min(double.Parse(dt.Rows[0][0].ToString()), double.Parse(dt.Rows[0][2].ToString()));
                 xMax = Math.Max(double.Parse(dt.Rows[0][1].ToString()), double.Parse(dt.Rows[0][3].ToString()));
             }
@@ -202,7 +201,7 @@ namespace mm80Plg集計 {
 
             for (int n = 1; n <= tmp_i; n++) {
                 // Stops at the end of the data on a short last page.
-                if (startCnt == dtCU.Rows.Count) break;
+                if (startCnt >= dtCU.Rows.Count) break;
 
                 mm80Plg集計共通.SetProgressMessage("集計中：変化表 " + n + "人目");
 

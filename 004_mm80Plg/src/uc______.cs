@@ -230,12 +230,16 @@ namespace mm80Plg集計
         /// <returns></returns>
         internal string GetItemColorList()
         {
-            // One entry per row, headings included. This keeps positions aligned with the full
-            // list rather than with the title list.
+            // One entry per condition, headings skipped, as doShowListView and the title list
+            // count them.
             string[] wLst = new string[] { };
             for (int wC = 0; wC < listView1.Items.Count; wC++)
             {
                 var item = listView1.Items[wC];
+                if (item.Tag is string && (string)item.Tag == "区分")
+                {
+                    continue;
+                }
                 Array.Resize(ref wLst, wLst.Length + 1);
                 // Rows with no colour column or a non-numeric value default to "0", which
                 // ChangeColor shows as black.

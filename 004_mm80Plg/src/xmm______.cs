@@ -163,6 +163,10 @@ namespace mm80Plg集計
                     {
                         xmm評価表一覧.Add(o);
                     }
+                    else if (o.skType == (int)sk管理.sk集計種別.sk一覧表)
+                    {
+                        xmm一覧表一覧.Add(o);
+                    }
                     else
                     {
                         xmm集計表一覧.Add(o);
@@ -267,6 +271,7 @@ namespace mm80Plg集計
             sk管理 skMng = new sk管理();
             // Remembers the previous active folder by title so the selection survives a reload.
             actName = Active集計条件フォルダ == null ? "" : Active集計条件フォルダ.title;
+            Active集計条件フォルダ = null;
 
             x集計条件フォルダ一覧 = new Dictionary<string, mmp80集計条件フォルダ>();
 

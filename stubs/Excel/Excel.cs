@@ -357,7 +357,11 @@ namespace Microsoft.Office.Interop.Excel
     public class Hyperlinks : IEnumerable
     {
         internal Worksheet xSheet;
-        public IEnumerator GetEnumerator() { return xSheet.xLinks.ToList().GetEnumerator(); }
+
+        public int Count { get { return xSheet.xLinks.Count; } }
+        public Hyperlink Item(object Index) { return xSheet.xLinks[Convert.ToInt32(Index) - 1]; }
+        // Like Excel's collections, enumeration reads the live list by position: deleting while enumerating skips the next item.
+        public IEnumerator GetEnumerator() { for (int i = 0; i < xSheet.xLinks.Count; i++) yield return xSheet.xLinks[i]; }
     }
 
     public class Hyperlink
@@ -383,7 +387,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public int Count { get { return xSheet.xShapes.Count; } }
         public Shape Item(object Index) { return xSheet.xShapes[Convert.ToInt32(Index) - 1]; }
-        public IEnumerator GetEnumerator() { return xSheet.xShapes.ToList().GetEnumerator(); }
+        public IEnumerator GetEnumerator() { for (int i = 0; i < xSheet.xShapes.Count; i++) yield return xSheet.xShapes[i]; }
 
         public Shape AddPicture(string Filename, Microsoft.Office.Core.MsoTriState LinkToFile, Microsoft.Office.Core.MsoTriState SaveWithDocument, float Left, float Top, float Width, float Height)
         {

@@ -68,6 +68,8 @@ namespace mm80XMLConvert
             if (i == 0)
             {
                 comboBox1.SelectedIndex = 0;
+                work団体ID = mm50simple.mm40Database.sqlCInt(comboBox1.SelectedValue);
+                mmActive団体 = mm50simple.団体一覧.get団体(work団体ID);
             }
             else
             {
@@ -88,13 +90,12 @@ namespace mm80XMLConvert
         {
             try
             {
-                OpenFileDialog ofd = new OpenFileDialog();
+                using OpenFileDialog ofd = new OpenFileDialog();
                 ofd.Title = "変換元ファイル(INIファイル)を選びます";
                 ofd.Multiselect = true;
                 //フォルダが存在していない場合は、プログラムの実行フォルダにする
-                var work = this.textImportFiles.Text.Trim();
-                // An empty InitialDirectory lets the dialog choose its default folder.
-                ofd.InitialDirectory = String.IsNullOrEmpty(work) ? @"" : work;
+                var work = gIniFileNames == null ? "" : Path.GetDirectoryName(gIniFileNames[0]);
+                ofd.InitialDirectory = Directory.Exists(work) ? work : mm50simple.実行環境.フォルダ.AppFolderPath;
                 ofd.Filter = "*.ini|*.ini";
                 if (ofd.ShowDialog() == DialogResult.OK)
                 {
@@ -132,7 +133,7 @@ namespace mm80XMLConvert
 
         private String OpenFolderBrowserDialog(TextBox txtBox)
         {
-            FolderBrowserDialog fbd = new FolderBrowserDialog();
+            using FolderBrowserDialog fbd = new FolderBrowserDialog();
             fbd.Description = "マルチマーカー８．０集計設定ファイルエクスポートフォルダ";
             if (ChkPathExists(txtBox.Text, 0))
             {

@@ -127,13 +127,14 @@ namespace mm80XMLConvert
                     Dictionary<string, string> 追加条件 = new Dictionary<string, string>();
                     Dictionary<string, string> 追加条件2 = new Dictionary<string, string>();
 
-                    // All four condition lists share one pair of dictionaries. Dictionary.Add
+                    // All five condition lists share one pair of dictionaries. Dictionary.Add
                     // throws on a duplicate key, but getIni追加条件 swallows that exception, so the
                     // first value read for a key is kept.
                     getIni追加条件(filepath, mmc, mmd.横軸条件, 追加条件, 追加条件2);
                     getIni追加条件(filepath, mmc, mmd.縦軸再掲条件, 追加条件, 追加条件2);
                     getIni追加条件(filepath, mmc, mmd.前提条件, 追加条件, 追加条件2);
                     getIni追加条件(filepath, mmc, mmd.今年度前提条件, 追加条件, 追加条件2);
+                    getIni追加条件(filepath, mmc, mmd.範囲指定条件, 追加条件, 追加条件2);
 
                     mmd.追加条件 = 追加条件;
                     mmd.追加条件2 = 追加条件2;
@@ -718,7 +719,7 @@ namespace mm80XMLConvert
             para.rangedata.ls = a[2].Trim();
             para.rangedata.rs = a[6].Trim();
             para.rangedata.ld = a[3].Trim();
-            para.rangedata.rd = a[7].Trim();
+            para.rangedata.rd = a.Length > 7 ? a[7].Trim() : "";
 
             // Only the parsed operators in para decide the result; a is passed on but getrangeBase
             // does not read it.
