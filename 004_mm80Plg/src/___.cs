@@ -602,7 +602,7 @@ namespace mm80Plg集計
         private string xGetSql縦軸(sk集計 sk, int Row, sk条件 jk縦)
         {
             if (Row > sk.縦軸条件List.Count) return jk縦.getSqlWhere();
-            return "(CASE " + string.Concat(sk.縦軸条件List.Take(Row).Select((jk, i) => "WHEN " + jk.getSqlWhere() + " THEN " + (i + 1) + " ")) + "END) = " + Row;
+            return "(" + new skエンジンBasic().GetSql軸条件with表名(sk.縦軸条件List.Take(Row).ToList(), false, "") + ") = " + Row;
         }
         /// <summary>
         /// 縦軸合計（縦軸合計欄は、全ての縦軸条件をOr条件でつないだ値になる）
