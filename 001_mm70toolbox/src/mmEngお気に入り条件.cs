@@ -6,9 +6,6 @@ using System.IO;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using IO = System.IO;
-using Serial = System.Runtime.Serialization;
-using Formatter = System.Runtime.Serialization.Formatters;
 namespace mm70toolbox検索条件
 {
     /// <summary>
@@ -50,13 +47,11 @@ namespace mm70toolbox検索条件
 
         internal static void mmAdd(mm50検索条件_マイ条件 scn)
         {
-            var e = new mm50検索条件_マイ条件参照(scn);
-            mmAdd参照条件(e);
+            mmAdd参照条件(new mm50検索条件_マイ条件参照(scn));
         }
         internal static void mmAdd(mmEng標準条件.mm標準条件_e name)
         {
-            var e = new mm50検索条件_標準条件参照(name);
-            mmAdd参照条件(e);
+            mmAdd参照条件(new mm50検索条件_標準条件参照(name));
         }
 
 
@@ -90,18 +85,14 @@ namespace mm70toolbox検索条件
         }
         internal static void mmSave()
         {
-            var cls =
-                new mmお気に入り条件 { 条件一覧 = lst条件 };
-            mmEngSave検索条件.doSave(mmXmlFilePath, cls);
+            mmEngSave検索条件.doSave(mmXmlFilePath, new mmお気に入り条件 { 条件一覧 = lst条件 });
         }
 
         static void mmLoad()
         {
             if (File.Exists(mmXmlFilePath))
             {
-                mmお気に入り条件 sv
-                    = (mmお気に入り条件)mmEngSave検索条件.doLoad(mmXmlFilePath, typeof(mmお気に入り条件));
-                lst条件 = sv.条件一覧;
+                lst条件 = ((mmお気に入り条件)mmEngSave検索条件.doLoad(mmXmlFilePath, typeof(mmお気に入り条件))).条件一覧;
             }
             else
             {

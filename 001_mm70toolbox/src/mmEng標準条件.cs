@@ -383,9 +383,7 @@ namespace mm70toolbox検索条件
         /// </summary>
         internal static mm50検索条件_標準条件 get条件(mm標準条件_e name)
         {
-            var ret
-                = lst標準条件.FirstOrDefault(x => x.名前 == name);
-            return ret;
+            return lst標準条件.FirstOrDefault(x => x.名前 == name);
         }
     }
 }
