@@ -161,17 +161,16 @@ alter table [{table}] add [{col}] int;
             var table = mmTable団体_健診データ.getTableName(dnID);
             var col = "医療との連携";
 
-            var action = innerSql.Replace("{table}", table).Replace("{col}", col);
             var thisSql = sql1.Replace("{table}", table).Replace("{col}", col);
-            var sqlCheck = action.Replace("{table}", table).Replace("{col}", col);
+            var sqlCheck = innerSql.Replace("{table}", table).Replace("{col}", col);
             // EXISTS cannot be returned as a value, so it is wrapped in CASE to give 1 or 0 in a
             // single cell.
             sqlCheck = "select case when " + sqlCheck + " then 1 else 0 end";
             var tblCheck = mm40Database.doSqlQuery(sqlCheck);
-            bool ret = mm40Database.sqlCInt(tblCheck.Rows[0][0]) == 1;
+            bool exists = mm40Database.sqlCInt(tblCheck.Rows[0][0]) == 1;
             // The column is added only when the check returned 0, so this step can run again on a
             // table that already has it.
-            if (!ret)
+            if (!exists)
             {
                 mm40Database.doSqlExec(thisSql);//存在しなければ・・・作る
             }
@@ -276,7 +275,7 @@ CREATE INDEX[IX_{table_name}_1] ON [dbo].[{table_name}]
 	[台帳_名前カナ] ASC
 )";
                 sqlindex = sqlindex.Replace("{table_name}", tbl対象者台帳名);
-                var ret1 = mm40Database.doSqlExec(sqlindex);
+                mm40Database.doSqlExec(sqlindex);
 
             }
             // マイデータ修復　枝番、カナが追加されているのに、カラム追加がなかったので、追加★
@@ -306,7 +305,7 @@ CREATE INDEX [IX_{table_name}_1] ON [dbo].[{table_name}]
 	[未勧永久_名前カナ] ASC
 )";
                 sqlindex = sqlindex.Replace("{table_name}", tbl未勧永久名);
-                var ret1 = mm40Database.doSqlExec(sqlindex);
+                mm40Database.doSqlExec(sqlindex);
 
             }
 
@@ -398,28 +397,28 @@ CREATE INDEX [IX_{table_name}_1] ON [dbo].[{table_name}]
         {
             // Removes one organization's tables and views and its rows in the shared report
             // settings. Tables that do not exist are skipped.
-            List<String> list1 = new List<String>();
+            List<String> sqlList = new List<String>();
             String sql1;
-            List<String> strAr = new List<String>();
+            List<String> tableNames = new List<String>();
             Dictionary<String, String> sqlViews = null;
 
-            strAr.AddRange(getTables団体(dn.id).Select(tb => tb.tableName));
+            tableNames.AddRange(getTables団体(dn.id).Select(tb => tb.tableName));
             sqlViews = mm60テーブル.sqlCreate団体Tables(dn.id);
             foreach (String tblName in sqlViews.Keys)
             {
-                strAr.Add(tblName);
+                tableNames.Add(tblName);
             }
             sqlViews = mmTables保健指導.mm40Tables.sqlCreate団体Tables(dn.id);
             foreach (String tblName in sqlViews.Keys)
             {
-                strAr.Add(tblName);
+                tableNames.Add(tblName);
             }
             // The id is padded to three digits, so id 7 gives "mm70_d007_疾病管理A".
-            strAr.Add(string.Format("mm70_d{0:000}_疾病管理A",  dn.id));
+            tableNames.Add(string.Format("mm70_d{0:000}_疾病管理A",  dn.id));
             // Drops run in the reverse of the order in which the names were collected. The 疾病管理A
             // table, added last, goes first and the core organization tables go last.
-            strAr.Reverse();
-            foreach (String tblName in strAr)
+            tableNames.Reverse();
+            foreach (String tblName in tableNames)
             {
                 if (mm40Database.ExistTable(tblName))
                 {
@@ -427,7 +426,7 @@ CREATE INDEX [IX_{table_name}_1] ON [dbo].[{table_name}]
                     // A name whose last two characters are "_v" gets "drop view" instead of "drop
                     // table". For example, "x_v" becomes "drop view x_v;".
                     if (tblName.Substring(tblName.Length - 2) == "_v") sql = "drop view " + tblName + ";";
-                    list1.Add(sql);
+                    sqlList.Add(sql);
                 }
             }
             //---帳票設定の団体分を削除します----
@@ -444,12 +443,12 @@ CREATE INDEX [IX_{table_name}_1] ON [dbo].[{table_name}]
                 // Report settings are shared tables. Only the rows whose 団体番号 matches this
                 // organization are deleted, and the tables stay.
                 string sql帳票 = string.Format("delete {0} where [団体番号] = {1}; ", s, dn.id);
-                list1.Add(sql帳票);
+                sqlList.Add(sql帳票);
             }
 
             // All drops and deletes are sent as one batch separated by newlines. If no tables
             // exist, the batch holds only the six deletes.
-            sql1 = String.Join("\n", list1.ToArray());
+            sql1 = String.Join("\n", sqlList.ToArray());
             mm40Database.doSqlExec(sql1);
             //Viewを削除します
             var sqlSelect = "select [name] from sysobjects where name like '%_d{0:000}_%v'";
@@ -525,8 +524,8 @@ exists(SELECT *
                 // Otherwise this returns "" and no ALTER runs, so calling it again does nothing.
                 string selectSql = string.Format("select case when {0} then 1 else 0 end", innerSql);
                 DataTable tbl = mm40Database.doSqlQuery(selectSql);
-                bool セルビューフラグ = mm40Database.sqlCInt(tbl.Rows[0][0]) == 1;
-                if (!セルビューフラグ) return "";
+                bool 要変更 = mm40Database.sqlCInt(tbl.Rows[0][0]) == 1;
+                if (!要変更) return "";
 
                 string sql =
                     @"
