@@ -106,7 +106,7 @@ namespace mm80XMLConvert
                     // \集計\集計\abc.
                     gLastFolderName = Path.GetFileName(Path.GetDirectoryName(gIniFileNames[0]));
                     this.textImportFiles.Text = String.Join(", ", gIniFileNames);
-                    this.txtExportPath.Text = getInitialImportPath();
+                    this.txtExportPath.Text = getInitialExportPath();
                 }
             }
             catch (Exception ex)
@@ -124,11 +124,10 @@ namespace mm80XMLConvert
         /// 出力先のフォルダパス
         /// </summary>
         /// <returns></returns>
-        private String getInitialImportPath()
+        private String getInitialExportPath()
         {
             // Depends on gLastFolderName, so it is valid only after a file has been picked.
-            var path = mm50simple.実行環境.フォルダ.設定フォルダ + @"\集計\集計\" + gLastFolderName;
-            return path;
+            return mm50simple.実行環境.フォルダ.設定フォルダ + @"\集計\集計\" + gLastFolderName;
         }
 
         private String OpenFolderBrowserDialog(TextBox txtBox)

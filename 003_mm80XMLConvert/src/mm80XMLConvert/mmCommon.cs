@@ -30,8 +30,7 @@ namespace mm80XMLConvert
         {
             StringBuilder RetVal = new StringBuilder(1024);
             GetPrivateProfileString(section, key, dfstr, RetVal, Convert.ToUInt32(RetVal.Capacity), iniFilePath);
-            String lpKeyName  = RetVal.ToString();
-            return lpKeyName;
+            return RetVal.ToString();
         }
 
         public int FileReadIniNumber(string iniFilePath, string section, string key, int dfnum)

@@ -16,7 +16,6 @@ namespace mm80XMLConvert
         public override void doShow(mmPluginParameter pa)
         {
 
-            DateTime work健診年度 = pa.健診年度;
             Form おやフォーム = (Form)pa.親フォーム;
             // The form receives the organisation from the caller; FormMain_Load needs it to be
             // set.

@@ -261,11 +261,11 @@ namespace mm80XMLConvert
             // call replaces the list for its own group, so no group can disturb another.
             foreach (var jk in jkDic)
             {
-                String tandaiName = jk.Key;
+                String 条件名 = jk.Key;
                 List<string> list = jk.Value;
                 if (list != null)
                 {
-                    if (!this.set条件(jname, tandaiName, list, this.gIniDatas[i].追加条件, this.gIniDatas[i].追加条件2))
+                    if (!this.set条件(jname, 条件名, list, this.gIniDatas[i].追加条件, this.gIniDatas[i].追加条件2))
                     {
                         return ret;
                     }
@@ -432,8 +432,7 @@ namespace mm80XMLConvert
             List<string> 縦軸or後title = new List<string>();
             List<string> 区分List = new List<string>();
             List<string> 区分No = new List<string>();
-            List<string> 横軸y_list = new List<string>();
-            List<mm50検索条件Base> ret = new List<mm50検索条件Base>();
+            List<string> 横軸color_list = new List<string>();
 
             bool flg = false;
 
@@ -441,34 +440,27 @@ namespace mm80XMLConvert
             {
                 case "縦軸条件":
                     this.mm集計条件.縦軸条件 = new List<mm50検索条件Base>();
-                    this.mm集計条件.縦軸条件.Clear();
                     break;
                 case "横軸条件":
                     this.mm集計条件.横軸条件 = new List<mm50検索条件Base>();
-                    this.mm集計条件.横軸条件.Clear();
                     break;
                 case "縦軸再掲条件":
                     this.mm集計条件.縦軸再掲条件 = new List<mm50検索条件Base>();
-                    this.mm集計条件.縦軸再掲条件.Clear();
                     break;
                 case "範囲指定条件":
                     this.mm集計条件.範囲指定条件 = new List<mm50検索条件Base>();
-                    this.mm集計条件.範囲指定条件.Clear();
                     break;
                 case "今年度前提条件":
                     this.mm集計条件.今年度前提条件 = new List<mm50検索条件Base>();
-                    this.mm集計条件.今年度前提条件.Clear();
                     break;
                 case "前提条件":
                     this.mm集計条件.前提条件 = new List<mm50検索条件Base>();
-                    this.mm集計条件.前提条件.Clear();
                     break;
             }
 
             foreach (var x in importList.Select((value, index) => new { value, index }))
             {
-                String imp_obj = x.value;
-                String[] arr = imp_obj.ToString().Split(',');
+                String[] arr = x.value.Split(',');
                 switch (name)
                 {
                     case "縦軸条件":
@@ -494,7 +486,7 @@ namespace mm80XMLConvert
                         bool isColor = (arr.Length < 9 ? false : !string.IsNullOrEmpty(arr[8].Trim()));
                         if (isColor)
                         {
-                            横軸y_list.Add(arr[8]);
+                            横軸color_list.Add(arr[8]);
                         }
                         if (!setその他条件(jname, name, arr, 追加条件, 追加条件2)) { return flg; };
                         break;
@@ -509,48 +501,46 @@ namespace mm80XMLConvert
             {
                 // Titles are joined with commas in list order. Separators are excluded, so for 縦軸
                 // the title count can be lower than the entry count.
-                var tandai = string.Join(",", 縦軸or後title);
+                var title = string.Join(",", 縦軸or後title);
                 switch (name)
                 {
                     case "縦軸条件":
-                        this.mm集計条件.縦軸条件title = tandai;
+                        this.mm集計条件.縦軸条件title = title;
                         break;
 
                     case "横軸条件":
-                        this.mm集計条件.横軸条件title = tandai;
+                        this.mm集計条件.横軸条件title = title;
 
                         var colors = "";
-                        if (横軸y_list.Count > 0)
+                        if (横軸color_list.Count > 0)
                         {
-                            colors = string.Join(",", 横軸y_list);
+                            colors = string.Join(",", 横軸color_list);
                             this.mm集計条件.横軸条件color = colors;
                         }
                         break;
                     case "縦軸再掲条件":
-                        this.mm集計条件.縦軸再掲条件title = tandai;
+                        this.mm集計条件.縦軸再掲条件title = title;
                         break;
                     case "範囲指定条件":
-                        this.mm集計条件.範囲指定条件title = tandai;
+                        this.mm集計条件.範囲指定条件title = title;
                         break;
                     case "今年度前提条件":
-                        this.mm集計条件.今年度前提条件title = tandai;
+                        this.mm集計条件.今年度前提条件title = title;
                         break;
                     case "前提条件":
-                        this.mm集計条件.前提条件title = tandai;
+                        this.mm集計条件.前提条件title = title;
                         break;
                 }
             }
 
             if (区分List.Count > 0)
             {
-                var tandai = string.Join(",", 区分List);
-                this.mm集計条件.区分title = tandai;
+                this.mm集計条件.区分title = string.Join(",", 区分List);
             }
 
             if (区分No.Count > 0)
             {
-                var tandai = string.Join(",", 区分No);
-                this.mm集計条件.区分位置 = tandai;
+                this.mm集計条件.区分位置 = string.Join(",", 区分No);
             }
 
             flg = true;
@@ -713,8 +703,6 @@ namespace mm80XMLConvert
         /// <param name="para"></param>
         private void getParameter1(String[] a, mmConvertPara para, String[] data)
         {
-            mmRange rangedata = new mmRange();
-
             para.fieldName = a[1].Trim();
             para.rangedata.ls = a[2].Trim();
             para.rangedata.rs = a[6].Trim();
@@ -728,8 +716,6 @@ namespace mm80XMLConvert
 
         private void getParameter2(String[] a, mmConvertPara para, String[] data, Dictionary<String, String> 追加条件, ref mmOp論理_e logic)
         {
-            mmRange rangedata = new mmRange();
-
             // An unknown or missing key leaves para at its defaults, so fieldName stays null and
             // the caller treats the condition as absent. An entry with fewer than 10 fields throws
             // at list[9], and fewer than 11 throws at list[10] in the third-condition case.
@@ -765,8 +751,6 @@ namespace mm80XMLConvert
 
         private void getParameter3(String[] a, mmConvertPara para, String[] data, Dictionary<String, String> 追加条件, ref mmOp論理_e logic)
         {
-            mmRange rangedata = new mmRange();
-
             if (a.Length < 11)
             {
                 return;
