@@ -87,25 +87,25 @@ public class dlgColor : Form
         _frame00_0.BackColor = 色設定.rz20テーマ色(1);
         OptionColor = new RadioButton[10]
             { _OptionColor_0, _OptionColor_1, _OptionColor_2, _OptionColor_3, _OptionColor_4, _OptionColor_5, _OptionColor_6, _OptionColor_7, _OptionColor_8, _OptionColor_9 };
-        var num = 0;
-        while (num < 10)
+        var colorNo = 0;
+        while (colorNo < 10)
         {
-            OptionColor[num].BackColor = 色設定.mm40判定値色(num);
-            OptionColor[num].Tag = num;
-            num++;
+            OptionColor[colorNo].BackColor = 色設定.mm40判定値色(colorNo);
+            OptionColor[colorNo].Tag = colorNo;
+            colorNo++;
         }
 
         Text変化図マーク = new TextBox[4]
             { _Text変化図マーク_0, _Text変化図マーク_1, _Text変化図マーク_2, _Text変化図マーク_3 };
-        var num2 = 0;
-        while (num2 <= 3)
+        var markNo = 0;
+        while (markNo <= 3)
         {
             // ActiveSk変化図 must be set before the dialog loads, and both arrays need at least four
             // entries.
-            Text変化図マーク[num2].Text = ActiveSk変化図.マーク文字[num2];
-            Text変化図マーク[num2].ForeColor = ChangeColor(ActiveSk変化図.マーク文字色[num2]);
-            Text変化図マーク[num2].Tag = ActiveSk変化図.マーク文字色[num2];
-            num2++;
+            Text変化図マーク[markNo].Text = ActiveSk変化図.マーク文字[markNo];
+            Text変化図マーク[markNo].ForeColor = ChangeColor(ActiveSk変化図.マーク文字色[markNo]);
+            Text変化図マーク[markNo].Tag = ActiveSk変化図.マーク文字色[markNo];
+            markNo++;
         }
 
         // The palette stays disabled until a mark box gets focus.
@@ -118,22 +118,22 @@ public class dlgColor : Form
     /// </summary>
     private void OKButton_Click(object eventSender, EventArgs eventArgs)
     {
-        int tag;
-        var num = 0;
-        while (num <= 3)
+        int markColor;
+        var markNo = 0;
+        while (markNo <= 3)
         {
-            ActiveSk変化図.マーク文字[num] = Text変化図マーク[num].Text;
-            if (Text変化図マーク[num].Tag == null)
+            ActiveSk変化図.マーク文字[markNo] = Text変化図マーク[markNo].Text;
+            if (Text変化図マーク[markNo].Tag == null)
             {
-                tag = 0;
+                markColor = 0;
             }
             else
             {
-                tag = (int)Text変化図マーク[num].Tag;
+                markColor = (int)Text変化図マーク[markNo].Tag;
             }
 
-            ActiveSk変化図.マーク文字色[num] = tag;
-            num++;
+            ActiveSk変化図.マーク文字色[markNo] = markColor;
+            markNo++;
         }
     }
 
@@ -154,8 +154,8 @@ public class dlgColor : Form
     {
         // The box index comes from the last character of the control name, so renaming a box or
         // adding a tenth box breaks this mapping.
-        var text = (eventSender as TextBox).Name;
-        var intNo = int.Parse(text.Substring(text.Length - 1, 1));
+        var name = (eventSender as TextBox).Name;
+        var intNo = int.Parse(name.Substring(name.Length - 1, 1));
         frameColor.Enabled = true;
         // frameColor.Tag must be set before the button below is checked, because the
         // CheckedChanged handler reads it to choose which box to recolour.
