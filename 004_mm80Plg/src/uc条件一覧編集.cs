@@ -361,8 +361,8 @@ namespace mm80Plg集計
             uc選択列名1.onChange += new uc選択列名.onChangeHandler(uc選択列名1_onChange);
 
             // ListView項目カスタム描画
-            var wDrawrClss = new mmListViewDraw();
-            wDrawrClss.SetOwnerDraw(listView1);
+            var wListViewDraw = new mmListViewDraw();
+            wListViewDraw.SetOwnerDraw(listView1);
         }
 
         /// <summary>
@@ -389,20 +389,20 @@ namespace mm80Plg集計
             // keeps it that way.
             view.Columns[2].Width = 0;
             //大項目リストを作る
-            string[] wL5 = null;
+            string[] wTitles = null;
             if ((titleList != null) && (titleList != ""))
             {
-                wL5 = titleList.Split(',');
+                wTitles = titleList.Split(',');
             }
-            string[] wL4 = null;
+            string[] wItemNames = null;
             if ((itemList != null) && (itemList != ""))
             {
-                wL4 = itemList.Split(',');
+                wItemNames = itemList.Split(',');
             }
-            string[] wL2 = null;
+            string[] wColors = null;
             if ((ItemColorList != null) && (ItemColorList != ""))
             {
-                wL2 = ItemColorList.Split(',');
+                wColors = ItemColorList.Split(',');
             }
             // 表示陣
             int wC = 0;
@@ -414,9 +414,9 @@ namespace mm80Plg集計
                 foreach (var cn in lst)
                 {
                     ListViewItem wItem;
-                    if (wL5 != null && wC < wL5.Length)
+                    if (wTitles != null && wC < wTitles.Length)
                     {
-                        wItem = view.Items.Add(wL5[wC]);
+                        wItem = view.Items.Add(wTitles[wC]);
                     }
                     else
                     {
@@ -428,11 +428,11 @@ namespace mm80Plg集計
                     wItem.SubItems.Add(ShowSecondItem(cn.getタイトル()));
                     wItem.Tag = cn;
                     wItem.ImageKey = "Filter";
-                    if (wL2 != null && wC < wL2.Length)
+                    if (wColors != null && wC < wColors.Length)
                     {
                         // An empty or "0" colour means the default black. "0" is still stored so
                         // the colour column exists.
-                        if (wL2[wC] == "" || wL2[wC] == "0")
+                        if (wColors[wC] == "" || wColors[wC] == "0")
                         {
                             wItem.ForeColor = System.Drawing.Color.Black;
                             wItem.SubItems.Add("0");
@@ -441,8 +441,8 @@ namespace mm80Plg集計
                         {
                             // Subitems keep their own style, so only the title takes the colour.
                             wItem.UseItemStyleForSubItems = false;
-                            wItem.ForeColor = ChangeColor(Int32.Parse(wL2[wC]));
-                            wItem.SubItems.Add(wL2[wC].ToString());
+                            wItem.ForeColor = ChangeColor(Int32.Parse(wColors[wC]));
+                            wItem.SubItems.Add(wColors[wC].ToString());
                         }
                     }
                     else
@@ -452,14 +452,14 @@ namespace mm80Plg集計
                     wC++;
                 }
             }
-            else if (wL4 != null)
+            else if (wItemNames != null)
             {
-                foreach (string st in wL4)
+                foreach (string st in wItemNames)
                 {
                     ListViewItem wItem;
-                    if (wL5 != null && wC < wL5.Length)
+                    if (wTitles != null && wC < wTitles.Length)
                     {
-                        wItem = view.Items.Add(wL5[wC]);
+                        wItem = view.Items.Add(wTitles[wC]);
                     }
                     else
                     {
@@ -471,9 +471,9 @@ namespace mm80Plg集計
                     // name, so that every non-heading row has a condition Tag.
                     wItem.Tag = new mm50検索条件_項目(st, mm70toolbox項目条件.mm50項目条件.mmOp_e.Empty, "");
                     wItem.ImageKey = "Filter";
-                    if (wL2 != null && wC < wL2.Length)
+                    if (wColors != null && wC < wColors.Length)
                     {
-                        if (wL2[wC] == "" || wL2[wC] == "0")
+                        if (wColors[wC] == "" || wColors[wC] == "0")
                         {
                             wItem.ForeColor = System.Drawing.Color.Black;
                             wItem.SubItems.Add("0");
@@ -481,8 +481,8 @@ namespace mm80Plg集計
                         else
                         {
                             wItem.UseItemStyleForSubItems = false;
-                            wItem.ForeColor = ChangeColor(Int32.Parse(wL2[wC]));
-                            wItem.SubItems.Add(wL2[wC].ToString());
+                            wItem.ForeColor = ChangeColor(Int32.Parse(wColors[wC]));
+                            wItem.SubItems.Add(wColors[wC].ToString());
                         }
                     }
                     else
@@ -506,28 +506,28 @@ namespace mm80Plg集計
         {
             var view = this.listView1;
             //大項目リストを作る
-            string[] wL3 = null;
+            string[] wKubunTitles = null;
             if ((kubunList != null) && (kubunList != ""))
             {
-                wL3 = kubunList.Split(',');
+                wKubunTitles = kubunList.Split(',');
             }
-            string[] wL3Pos = null;
+            string[] wKubunPositions = null;
             if ((kubunPosList != null) && (kubunPosList != ""))
             {
-                wL3Pos = kubunPosList.Split(',');
+                wKubunPositions = kubunPosList.Split(',');
             }
             // 表示陣
             int wC = 0;
             // 区分追加
-            for (wC = 0; wC < wL3.Length; wC++)
+            for (wC = 0; wC < wKubunTitles.Length; wC++)
             {
                 // Extra heading names with no position are ignored, and so are positions that are
                 // not numbers.
-                if (wC >= wL3Pos.Length) return;
+                if (wC >= wKubunPositions.Length) return;
                 int wKbunPos;
-                if (!int.TryParse(wL3Pos[wC], out wKbunPos)) continue;
+                if (!int.TryParse(wKubunPositions[wC], out wKbunPos)) continue;
                 // The position is 1-based, so one is subtracted to get the insert index.
-                var wItem = view.Items.Insert(wKbunPos-1,wL3[wC]);
+                var wItem = view.Items.Insert(wKbunPos-1,wKubunTitles[wC]);
                 wItem.SubItems.Add("（区分）");
                 wItem.Tag = "区分";
             }
