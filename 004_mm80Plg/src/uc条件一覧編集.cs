@@ -442,7 +442,7 @@ namespace mm80Plg集計
                             // Subitems keep their own style, so only the title takes the colour.
                             wItem.UseItemStyleForSubItems = false;
                             wItem.ForeColor = ChangeColor(Int32.Parse(wColors[wC]));
-                            wItem.SubItems.Add(wColors[wC].ToString());
+                            wItem.SubItems.Add(wColors[wC]);
                         }
                     }
                     else
@@ -482,7 +482,7 @@ namespace mm80Plg集計
                         {
                             wItem.UseItemStyleForSubItems = false;
                             wItem.ForeColor = ChangeColor(Int32.Parse(wColors[wC]));
-                            wItem.SubItems.Add(wColors[wC].ToString());
+                            wItem.SubItems.Add(wColors[wC]);
                         }
                     }
                     else
