@@ -225,12 +225,12 @@ namespace mm80Plg集計
 		private void frmStyle_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			//一時出力のテンポラリファイルを削除
-			foreach (string strMessage in this.mmOpt)
+			foreach (string strFile in this.mmOpt)
 			{
 				// Only files that still exist are deleted; mmOpt also holds the initial result
 				// paths passed in through 集計リスト.
-				FileInfo fileInfo = new FileInfo(strMessage);
-				if (File.Exists(strMessage))
+				FileInfo fileInfo = new FileInfo(strFile);
+				if (File.Exists(strFile))
 				{
 					fileInfo.Delete();
 				}	
@@ -260,9 +260,9 @@ namespace mm80Plg集計
 				this.btnExport.Enabled = false;
 				//Excel出力
 				libExcel mmExcel = new libExcel(skMng);
-				getStatusBarMessage("Excelに変換しています: " + mmOpt[0]);
+				setStatusBarMessage("Excelに変換しています: " + mmOpt[0]);
 				mmExcel.DoAddHTmlFiles(mmOpt);
-				getStatusBarMessage("");
+				setStatusBarMessage("");
 			}
 			catch (Exception ex)
 			{
@@ -465,7 +465,7 @@ namespace mm80Plg集計
 		}
 		#endregion
 
-		private void getStatusBarMessage(string Message)
+		private void setStatusBarMessage(string Message)
 		{
 			statusStrip1.Items.Clear();
 			statusStrip1.Items.Add(new ToolStripStatusLabel(Message));
@@ -510,14 +510,14 @@ namespace mm80Plg集計
 			string fil;
 			try
 			{
-				string ext = tagValue;
+				string key = tagValue;
 				if (tagValue.Length == 0)
 				{
-					ext = this.tabControl1.SelectedTab.Tag.ToString();
+					key = this.tabControl1.SelectedTab.Tag.ToString();
 				}
 				// A missing key throws KeyNotFoundException, which the catch turns into an empty
 				// filter; an empty filter hides the list button.
-				fil = this.mmSqlFilter[ext];
+				fil = this.mmSqlFilter[key];
 			}
 			catch(Exception)
 			{
@@ -589,7 +589,7 @@ namespace mm80Plg集計
 						hrefValue = el.Parent.GetAttribute("href");
 					}
 				}
-				this.getStatusBarMessage(hrefValue);
+				this.setStatusBarMessage(hrefValue);
 			}
 			catch (Exception)
 			{
