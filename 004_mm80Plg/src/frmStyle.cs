@@ -486,7 +486,7 @@ namespace mm80Plg集計
 			// Example: with 5 tabs (1100 px) and a browser 801 px wide, the limit is 651, so each
 			// tab gets 651 / 5 = 130 px; otherwise tabs keep 220 px.
 			int newSize = tabDefault > browserDefault ? browserDefault / this.tabControl1.TabPages.Count : m_tabSizeX; //容量計算
-			this.tabControl1.ItemSize = new Size(newSize, (int)25);								//容量設定
+			this.tabControl1.ItemSize = new Size(newSize, 25);								//容量設定
 		}
 
 		private void AddSqlFilter(string key, string psqlFilter)

@@ -95,7 +95,7 @@ namespace mm80Plg集計
                         string path = f.Replace(".html", ".png");
                         // Width and height -1 keep the picture's own size, placed where the linked
                         // one was.
-                        Excel.Shape dd = wsDest.Shapes.AddPicture(path, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoCTrue, w.Left, w.Top, -1, -1);
+                        wsDest.Shapes.AddPicture(path, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoCTrue, w.Left, w.Top, -1, -1);
                         w.Delete();
                     }
                 }
@@ -158,7 +158,6 @@ namespace mm80Plg集計
             mmp80集計条件フォルダ sp1= new mmp80集計条件フォルダ();
 
             List<sk条件> sk集計条件一覧 = sp1.get区切り無し条件一覧(sk.縦軸条件List);
-            lastRow = 100;
             firstRow = 6 ;
             // One chart row per condition from row 6, e.g. 4 conditions give rows 6 to 9; an empty
             // list still keeps row 6.
@@ -233,8 +232,7 @@ namespace mm80Plg集計
         {
             const string Abc = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
             // Only single letters are handled: Col must be 1 to 26, otherwise Substring throws.
-            string str2 = Abc.Substring(Col - 1, 1);
-            return str2;
+            return Abc.Substring(Col - 1, 1);
         }
         private System.Drawing.Color xGetColor(int n)
         {
