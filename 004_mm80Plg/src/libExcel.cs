@@ -31,7 +31,7 @@ namespace mm80Plg集計
             wb = xls.Workbooks.Add();
             foreach (string f in paths)
             {
-                Excel.Workbook wsSrc = wbs.Open(f);
+                Excel.Workbook wbSrc = wbs.Open(f);
                 Excel.Worksheet sheet = xls.ActiveSheet as Excel.Worksheet;
                 //クリッカブルマップを削除する。
                 // From the last link back, since each Delete shifts the ones after it.
@@ -68,15 +68,15 @@ namespace mm80Plg集計
                 // Each new sheet goes after the current last one, so the sheets keep the order of
                 // the paths.
                 string sheetName = wb.Worksheets[wb.Worksheets.Count].Name;
-                Excel.Worksheet wsSrc1 = wb.Worksheets[sheetName];
-                Excel.Worksheet wsDest = wb.Worksheets.Add(After: wsSrc1);
+                Excel.Worksheet wsLast = wb.Worksheets[sheetName];
+                Excel.Worksheet wsDest = wb.Worksheets.Add(After: wsLast);
                 //コピー
-                Excel.Range x = wsDest.Cells[CopyRow, CopyCol];
+                Excel.Range pasteCell = wsDest.Cells[CopyRow, CopyCol];
                 Range.Copy();
                 //特殊貼り付け（列幅のみ）
-                x.PasteSpecial(Excel.XlPasteType.xlPasteColumnWidths, Excel.XlPasteSpecialOperation.xlPasteSpecialOperationNone, false, false);
+                pasteCell.PasteSpecial(Excel.XlPasteType.xlPasteColumnWidths, Excel.XlPasteSpecialOperation.xlPasteSpecialOperationNone, false, false);
                 //貼り付け
-                Range.Copy(x);
+                Range.Copy(pasteCell);
                 
                 //-------------------------------
                 //末尾にコピー処理(2)
@@ -87,23 +87,23 @@ namespace mm80Plg集計
                 // From the last shape back: the added picture goes after it and the deleted one shifts only those after it.
                 for (int i = wsDest.Shapes.Count; i >= 1; i--)
                 {
-                    Excel.Shape w = wsDest.Shapes.Item(i);
-                    if (w.Type == MsoShapeType.msoLinkedPicture)
+                    Excel.Shape shape = wsDest.Shapes.Item(i);
+                    if (shape.Type == MsoShapeType.msoLinkedPicture)
                     {
                         // The embedded picture is expected beside the report with the same name
                         // and a .png extension.
                         string path = f.Replace(".html", ".png");
                         // Width and height -1 keep the picture's own size, placed where the linked
                         // one was.
-                        wsDest.Shapes.AddPicture(path, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoCTrue, w.Left, w.Top, -1, -1);
-                        w.Delete();
+                        wsDest.Shapes.AddPicture(path, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoCTrue, shape.Left, shape.Top, -1, -1);
+                        shape.Delete();
                     }
                 }
                 //-------------------------------
                 //ブックを閉じる
                 //-------------------------------
-                wsSrc.Close(false, false);
-                wsSrc = null;
+                wbSrc.Close(false, false);
+                wbSrc = null;
                 sk集計 sk = xGet集計条件(f);
                 if (sk != null)
                 {
@@ -154,10 +154,10 @@ namespace mm80Plg集計
         {
             int lastRow, firstRow, iColor;
             string yChar;
-            int iDanNashi;
-            mmp80集計条件フォルダ sp1= new mmp80集計条件フォルダ();
+            int i区切り列;
+            mmp80集計条件フォルダ folder= new mmp80集計条件フォルダ();
 
-            List<sk条件> sk集計条件一覧 = sp1.get区切り無し条件一覧(sk.縦軸条件List);
+            List<sk条件> sk集計条件一覧 = folder.get区切り無し条件一覧(sk.縦軸条件List);
             firstRow = 6 ;
             // One chart row per condition from row 6, e.g. 4 conditions give rows 6 to 9; an empty
             // list still keeps row 6.
@@ -167,7 +167,7 @@ namespace mm80Plg集計
             {
                 lastRow = firstRow;
             }
-            iDanNashi = sk.Exist区切り() == true ? 1 : 0; // 区切りが無ければ0 -> 列が 1つすくない。
+            i区切り列 = sk.Exist区切り() == true ? 1 : 0; // 区切りが無ければ0 -> 列が 1つすくない。
             xls.Charts.Add();
             //積み上げグラフ
             xls.ActiveChart.ChartType = Microsoft.Office.Interop.Excel.XlChartType.xlBarStacked;
@@ -186,8 +186,8 @@ namespace mm80Plg集計
             for (int n = 1; n <= sk.横軸条件List.Count; n++)
             {
                 // Data columns start after the label column and two more; with no divider
-                // (iDanNashi 0) the first series is in column C, with one it is in D.
-                yChar = xColChar(n + iDanNashi + 2);
+                // (i区切り列 0) the first series is in column C, with one it is in D.
+                yChar = xColChar(n + i区切り列 + 2);
                 csr = chartSC.NewSeries();
                 csr.Values = ws.get_Range(yChar + "6:" + yChar + lastRow.ToString());
                 csr.Name = sk.横軸条件List[n - 1].title;
@@ -205,7 +205,7 @@ namespace mm80Plg集計
             //逆順に表示
             xls.ActiveChart.Axes(Excel.XlAxisType.xlCategory, Excel.XlAxisGroup.xlPrimary).ReversePlotOrder = true;
             //横軸ラベルのセル範囲指定
-            yChar = xColChar(1 + iDanNashi);
+            yChar = xColChar(1 + i区切り列);
             xls.ActiveChart.Axes(Microsoft.Office.Interop.Excel.XlAxisType.xlCategory).CategoryNames = ws.Range[yChar + 6  + ":" + yChar + lastRow];
             xls.ActiveChart.Axes(Excel.XlAxisType.xlCategory).TickLabelSpacingIsAuto = false;
             xls.ActiveChart.Axes(Excel.XlAxisType.xlCategory).TickLabelSpacing = 1;
@@ -213,11 +213,11 @@ namespace mm80Plg集計
             xls.ActiveChart.Location(Excel.XlChartLocation.xlLocationAsObject, ws.Name);
             // The column just past the last data column, where the chart's left edge and height
             // are measured.
-            yChar = xColChar(sk.横軸条件List.Count +  iDanNashi + 3);
+            yChar = xColChar(sk.横軸条件List.Count +  i区切り列 + 3);
             //ワークシートデータ
             xls.ActiveChart.PlotArea.Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(192, 192, 192));
-            double areaTop = ws.Range[yChar + "6:" + yChar + lastRow].Height;
-            xls.ActiveChart.ChartArea.Height = areaTop + 60;
+            double areaHeight = ws.Range[yChar + "6:" + yChar + lastRow].Height;
+            xls.ActiveChart.ChartArea.Height = areaHeight + 60;
             xls.ActiveChart.ChartArea.Left = ws.Range[yChar + "6"].Left + 10;
             // Lifts the chart by the height of rows 4 and 5 so the plot area lines up with row 6,
             // and InsideTop below keeps that offset.
@@ -225,7 +225,7 @@ namespace mm80Plg集計
             xls.ActiveChart.PlotArea.InsideTop = ws.Range[yChar + "4:" + yChar + "5"].Height + 5;
             // Adds the plot area's frame (outer minus inner height) so the inner height matches
             // the data rows.
-            xls.ActiveChart.PlotArea.Height = areaTop + (xls.ActiveChart.PlotArea.Height - xls.ActiveChart.PlotArea.InsideHeight);
+            xls.ActiveChart.PlotArea.Height = areaHeight + (xls.ActiveChart.PlotArea.Height - xls.ActiveChart.PlotArea.InsideHeight);
             Debug.WriteLine(xls.ActiveChart.ChartArea.Top.ToString(), xls.ActiveChart.PlotArea.Top.ToString(), xls.ActiveChart.PlotArea.Height.ToString(), xls.ActiveChart.ChartArea.Height.ToString(), xls.ActiveChart.PlotArea.InsideTop.ToString(), xls.ActiveChart.PlotArea.InsideHeight.ToString());
         }
         private string xColChar(int Col)
@@ -236,17 +236,17 @@ namespace mm80Plg集計
         }
         private System.Drawing.Color xGetColor(int n)
         {
-            System.Drawing.Color iColor;
+            System.Drawing.Color color;
             // Colour code 0 means a white bar.
             if (n == 0)
             { 
-                iColor = System.Drawing.Color.FromArgb(255, 255, 255);
+                color = System.Drawing.Color.FromArgb(255, 255, 255);
             }
             else
             {
-                iColor = mm50simple.実行環境.色設定.mm40判定値色(n);
+                color = mm50simple.実行環境.色設定.mm40判定値色(n);
             }
-            return iColor; 
+            return color; 
         }
     }
 }
