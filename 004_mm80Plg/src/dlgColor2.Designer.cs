@@ -7,7 +7,7 @@ using Norrevo.Multimarker.mm50SimpleList;
 
 namespace mm80Plg集計
 {
-    partial class dlgColor2 : Form
+    partial class dlgColor2
     {
         private RadioButton[] OptionColor;
         private System.Windows.Forms.Label Label00;
