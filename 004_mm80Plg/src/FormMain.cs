@@ -133,13 +133,13 @@ namespace mm80Plg集計
 		private void xShowList(ListView lvTarget)
 		{
 			ListViewItem item;
-			List<sk集計> skのl;
+			List<sk集計> 集計一覧;
 			String strGroupname;
 
 			ListViewGroup group = null;
 			foreach (sk管理.sk集計種別 skType in Enum.GetValues(typeof(sk管理.sk集計種別)))
 			{
-				skのl = skMng.Active集計条件フォルダ().get集計一覧(skType);
+				集計一覧 = skMng.Active集計条件フォルダ().get集計一覧(skType);
 				strGroupname = skMng.Active集計条件フォルダ().get集計種別名(skType);
 				foreach (ListViewGroup lvg in lvTarget.Groups)
 				{
@@ -149,7 +149,7 @@ namespace mm80Plg集計
 						break;
 					}
 				}
-				foreach (sk集計 sk in skのl)
+				foreach (sk集計 sk in 集計一覧)
 				{
 					item = lvTarget.Items.Add(sk.name, strGroupname);
 					if (item.SubItems.Count > 1)
@@ -194,9 +194,9 @@ namespace mm80Plg集計
 			ShowShukeis(lvマイ集計, cmbMyフォルダ.SelectedItem.ToString(),false);
 		}
 
-		private void ShowShukeis(ListView x,String name, bool 実行環境フォルダ)
+		private void ShowShukeis(ListView lvTarget,String name, bool 実行環境フォルダ)
 		{
-			if (x.SelectedItems.Count == 0)
+			if (lvTarget.SelectedItems.Count == 0)
 			{
 				MessageBox.Show("集計したい集計条件を選択してください。", "集計", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
@@ -209,7 +209,7 @@ namespace mm80Plg集計
 				x集計条件フォルダ(name, 実行環境フォルダ);
 
 				//xml を 集計条件フォルダから 読み込む
-				xDoSks(x, name, 実行環境フォルダ);
+				xDoSks(lvTarget, name, 実行環境フォルダ);
 
                 frmStyle frm = new frmStyle(skMng, mm80Plg集計共通.mmActive団体.id.ToString());
                 frm.Filter = strFilter;
@@ -231,9 +231,9 @@ namespace mm80Plg集計
 
 		}
 
-		private void ShowSettei(ListViewItem x)
+		private void ShowSettei(ListViewItem item)
 		{
-			if (x == null)
+			if (item == null)
 			{
 				MessageBox.Show("変更したい集計条件を選択してください。", "集計", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
@@ -242,7 +242,7 @@ namespace mm80Plg集計
 
 			x集計条件フォルダ(cmbMyフォルダ.SelectedItem.ToString(),false);
 
-			sk = skMng.Active集計条件フォルダ().get集計条件(x.Text);
+			sk = skMng.Active集計条件フォルダ().get集計条件(item.Text);
 
 			inf条件設定 frm;
 			frm = mmGet設定Form(sk);
@@ -253,7 +253,7 @@ namespace mm80Plg集計
 			}
 
 			frm.mmActive団体 = mm80Plg集計共通.mmActive団体;
-			frm.title = x.Text;
+			frm.title = item.Text;
 			frm.mm集計 = sk;
 			frm.skMng = skMng;
 
@@ -270,15 +270,15 @@ namespace mm80Plg集計
 		/// <summary>
 		/// 集計条件を読み込んで実行する
 		/// </summary>
-		private void xDoSks(ListView x,String typeName, bool 実行環境フォルダ)
+		private void xDoSks(ListView lvTarget,String folderName, bool 実行環境フォルダ)
 		{
 			sk集計表_一覧表 skList;
 
 			sk集計 sk, sk一覧;
 			sk = new sk集計(skMng);
-			List<sk集計> co = new List<sk集計>();
+			List<sk集計> sks = new List<sk集計>();
 
-			String folderPath = typeName;
+			String folderPath = folderName;
 
 			mm80Plg集計共通.mm集計条件フォルダ管理.doCreateフォルダ(folderPath, skMng, 実行環境フォルダ);
 
@@ -286,10 +286,10 @@ namespace mm80Plg集計
 			sk一覧 = skMng.defaultSk一覧表;
 			string sqlOrderBy = sk一覧.getSqlOrderBy("");
 
-			for (int i = 0; i < x.SelectedItems.Count; i++)
+			for (int i = 0; i < lvTarget.SelectedItems.Count; i++)
 			{
 				//xml から 集計条件を得る
-				string チャートタイトル = x.SelectedItems[i].Text;
+				string チャートタイトル = lvTarget.SelectedItems[i].Text;
 				sk = skMng.Active集計条件フォルダ().get集計条件(チャートタイトル);
 
 				if (sk.is二行出力) skList.chkMyData(skMng.defaultSk一覧表, sqlOrderBy,1);
@@ -297,11 +297,11 @@ namespace mm80Plg集計
 				else skList.chkMyData(skMng.defaultSk一覧表, sqlOrderBy,2);
 
 
-				co.Add(sk);
+				sks.Add(sk);
 			}
-			xDo集計(co);
+			xDo集計(sks);
 
-			x集計 = co;
+			x集計 = sks;
 		}
 
 		private inf条件設定 mmGet設定Form(sk集計 sk)
@@ -321,13 +321,13 @@ namespace mm80Plg集計
 			}
 		}
 
-		private void xDo集計(List<sk集計> co)
+		private void xDo集計(List<sk集計> sks)
 		{
 			//抽出条件
 			mm50検索条件Base jk検索条件 = ((uc検索部品Base)ucフィルタ1).mmGet検索条件();
 			String jyoken = jk検索条件.getSql();
 
-			skMng.exportHTML2(co, jyoken);
+			skMng.exportHTML2(sks, jyoken);
 		}
 
 		/// <summary>
@@ -450,10 +450,10 @@ namespace mm80Plg集計
 			DoAddHTmlFiles(lvマイ集計, cmbMyフォルダ.SelectedItem.ToString(),false);
 		}
 
-		private void DoAddHTmlFiles(ListView x,String name,bool 実行環境フォルダ)
+		private void DoAddHTmlFiles(ListView lvTarget,String name,bool 実行環境フォルダ)
 		{
-			List<String> co = new List<string>();
-			if (x.SelectedItems.Count == 0)
+			List<String> htmlPaths = new List<string>();
+			if (lvTarget.SelectedItems.Count == 0)
 			{
 				MessageBox.Show("集計したい集計条件を選択してください。", "集計", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
@@ -464,18 +464,18 @@ namespace mm80Plg集計
 					Cursor.Current = Cursors.WaitCursor;
 					x集計条件フォルダ(name, 実行環境フォルダ);
 					//xml を 集計条件フォルダから 読み込む
-					xDoSks(x, name,実行環境フォルダ);
+					xDoSks(lvTarget, name,実行環境フォルダ);
 
 					foreach (sk集計 item in x集計)
 					{
-						co.Add(item.htmlPath);
+						htmlPaths.Add(item.htmlPath);
 					}
 
 
 					libExcel excel = new libExcel(skMng);
-					excel.DoAddHTmlFiles(co);
+					excel.DoAddHTmlFiles(htmlPaths);
 
-					foreach(String file in co)
+					foreach(String file in htmlPaths)
 					{
 						FileInfo hFile = new FileInfo(file);
 						if (System.IO.File.Exists(file))
