@@ -238,7 +238,7 @@ namespace mm80Plg集計
 				MessageBox.Show("変更したい集計条件を選択してください。", "集計", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
-			sk集計 sk = new sk集計(skMng);
+			sk集計 sk;
 
 			x集計条件フォルダ(cmbMyフォルダ.SelectedItem.ToString(),false);
 
@@ -275,12 +275,9 @@ namespace mm80Plg集計
 			sk集計表_一覧表 skList;
 
 			sk集計 sk, sk一覧;
-			sk = new sk集計(skMng);
 			List<sk集計> sks = new List<sk集計>();
 
-			String folderPath = folderName;
-
-			mm80Plg集計共通.mm集計条件フォルダ管理.doCreateフォルダ(folderPath, skMng, 実行環境フォルダ);
+			mm80Plg集計共通.mm集計条件フォルダ管理.doCreateフォルダ(folderName, skMng, 実行環境フォルダ);
 
 			skList = new sk集計表_一覧表(skMng);
 			sk一覧 = skMng.defaultSk一覧表;
