@@ -77,7 +77,7 @@ namespace mm80Plg集計
 
 			label団体.Text = mm80Plg集計共通.mmActive団体.名称;
 
-			((uc検索部品Base)this.ucフィルタ1).doShow(mm80Plg集計共通.mmActive団体, this.mm健診年度, null);
+			this.ucフィルタ1.doShow(mm80Plg集計共通.mmActive団体, this.mm健診年度, null);
 
 			xShow(lv標準, "標準", true);
 			if (cmbMyフォルダ.SelectedItem != null)
@@ -172,7 +172,7 @@ namespace mm80Plg集計
 		{
 			DateTime dt健診年度 = ucフィルタ1.mmGet健診年度();
 			int n健診年度 = int.Parse(String.Format("{0:yyyy}", dt健診年度));
-			strFilter = ((uc検索部品Base)ucフィルタ1).mmGet検索条件().getSql();
+			strFilter = ucフィルタ1.mmGet検索条件().getSql();
 
 			int n健診回数 = skMng.ucフィルタget健診回数(strFilter);
 			if (skMng != null)
@@ -321,7 +321,7 @@ namespace mm80Plg集計
 		private void xDo集計(List<sk集計> sks)
 		{
 			//抽出条件
-			mm50検索条件Base jk検索条件 = ((uc検索部品Base)ucフィルタ1).mmGet検索条件();
+			mm50検索条件Base jk検索条件 = ucフィルタ1.mmGet検索条件();
 			String jyoken = jk検索条件.getSql();
 
 			skMng.exportHTML2(sks, jyoken);

@@ -78,7 +78,7 @@ namespace mm80Plg集計
             }
             decimal n;
             if (!decimal.TryParse(v1, out n) || (範囲 && !decimal.TryParse(v2, out n))) throw new Exception("値には数値を入力してください。");
-            return new mm50検索条件_項目(col.列名, op, (object)v1, 範囲 ? (object)v2 : null);
+            return new mm50検索条件_項目(col.列名, op, v1, 範囲 ? v2 : null);
         }
 
         private void Form集計条件編集Base_Load(object sender, EventArgs e)

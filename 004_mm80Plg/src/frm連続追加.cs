@@ -51,7 +51,7 @@ namespace mm80Plg集計
                 // 最後の値域は終了で止める
                 decimal v2 = Math.Min(v + 間隔, 終了);
                 lst.Add(new KeyValuePair<string, mm50検索条件Base>(v + "以上" + v2 + "未満",
-                    new mm50検索条件_項目(列名, mm50項目条件.mmOp_e.OP2LAND, (object)v.ToString(), (object)v2.ToString())));
+                    new mm50検索条件_項目(列名, mm50項目条件.mmOp_e.OP2LAND, v.ToString(), v2.ToString())));
             }
             x条件 = lst.ToArray();
         }
