@@ -112,47 +112,47 @@ namespace mm80Plg集計
         /// </summary>
         private void xShowList(ListView lvTarget)
         {
-            ListViewItem li;
-            List<sk集計> _list;
-            string _Group名;
+            ListViewItem item;
+            List<sk集計> 集計一覧;
+            string group名;
 
-            // li2 is not reset for each report type. If no header matches, items keep the group
+            // group is not reset for each report type. If no header matches, items keep the group
             // found for the previous type, or null for the first type.
-            ListViewGroup li2=null;
+            ListViewGroup group=null;
 
-            foreach (sk管理.sk集計種別 _s in Enum.GetValues(typeof(sk管理.sk集計種別)))
+            foreach (sk管理.sk集計種別 skType in Enum.GetValues(typeof(sk管理.sk集計種別)))
             {
-                _list = skMng.Active集計条件フォルダ().get集計一覧(_s);
-                _Group名 = skMng.Active集計条件フォルダ().get集計種別名(_s);
+                集計一覧 = skMng.Active集計条件フォルダ().get集計一覧(skType);
+                group名 = skMng.Active集計条件フォルダ().get集計種別名(skType);
 
                 //グループの一致を探す
-                foreach (ListViewGroup li3 in lvTarget.Groups)
+                foreach (ListViewGroup lvg in lvTarget.Groups)
                 {
-                    if (li3.Header == _Group名)
+                    if (lvg.Header == group名)
                     {
-                        li2 = li3;
+                        group = lvg;
                         break;
                     }
                 }
 
-                foreach (sk集計 _kei in _list)
+                foreach (sk集計 sk in 集計一覧)
                 {
-                    li = lvTarget.Items.Add(_kei.name, _Group名);
+                    item = lvTarget.Items.Add(sk.name, group名);
 
                     // ListViewItems.Add creates only the main text, so the second column normally
                     // has to be added. The branch also covers an item that already has a sub-item.
-                    if (li.SubItems.Count > 1)
+                    if (item.SubItems.Count > 1)
                     {
-                        li.SubItems[1].Text = _kei.desc;
+                        item.SubItems[1].Text = sk.desc;
                     }
                     else
                     {
-                        li.SubItems.Add(new ListViewItem.ListViewSubItem(li, _kei.desc));
+                        item.SubItems.Add(new ListViewItem.ListViewSubItem(item, sk.desc));
                     }
 
-                    li.Group = li2;
-                    li.ImageIndex = 0;
-                    li.Tag = _kei;
+                    item.Group = group;
+                    item.ImageIndex = 0;
+                    item.Tag = sk;
                 }
             }
         }
@@ -404,22 +404,22 @@ namespace mm80Plg集計
             }
 
             //送り元
-            string file新 = ((mmp80集計条件フォルダ)lvTarget.Tag).getFileName(oldWord + ".xml");
+            string file元 = ((mmp80集計条件フォルダ)lvTarget.Tag).getFileName(oldWord + ".xml");
             //送先
-            string file旧 = "";
+            string file先 = "";
             // Tries the plain name first, then "(1)" to "(100)", stopping at the first name not
             // yet in the target folder. For example, if "A.xml" and "A(1).xml" exist, the copy
-            // becomes "A(2).xml". If all 101 names are taken, file旧 is left empty.
+            // becomes "A(2).xml". If all 101 names are taken, file先 is left empty.
             for (int cc = 0; cc < 101; cc++)
             {
                 if (cc == 0)
-                    file旧 = lstMng[strFolder].getFileName(oldWord + ".xml");
+                    file先 = lstMng[strFolder].getFileName(oldWord + ".xml");
                 else
-                    file旧 = lstMng[strFolder].getFileName(oldWord + "(" + cc.ToString() + ").xml");
+                    file先 = lstMng[strFolder].getFileName(oldWord + "(" + cc.ToString() + ").xml");
 
-                if (System.IO.File.Exists(file旧))
+                if (System.IO.File.Exists(file先))
                 {
-                    file旧 = "";
+                    file先 = "";
                 }
                 else
                 {
@@ -427,7 +427,7 @@ namespace mm80Plg集計
                 }
             }
 
-            if (file旧 == "")
+            if (file先 == "")
             {
                 MessageBox.Show("同じ名前の条件がすでにあります　別の名前にしてください",
                                     "集計",
@@ -436,7 +436,7 @@ namespace mm80Plg集計
             }
             else
             {
-                System.IO.File.Copy(file新, file旧);
+                System.IO.File.Copy(file元, file先);
 
                 xShow(lvマイ集計, mmSelectFolder, false);
 
