@@ -100,7 +100,7 @@ namespace mm80Plg集計 {
 			uc条件一覧編集_母集団変化前.UsePosUpDown = false;
 			uc条件一覧編集_母集団変化前.mmActive団体 = mmActive団体;
 			uc条件一覧編集_母集団変化前.titleList = mm集計条件.前提条件title;
-			uc条件一覧編集_母集団変化前.FormType = 1;
+			uc条件一覧編集_母集団変化前.FormType = (int)frm条件設定.条件設定Type.母集団;
 			uc条件一覧編集_母集団変化前.doInit();
 			uc条件一覧編集_母集団変化前.doShow(mm集計条件.前提条件);
 
@@ -117,7 +117,7 @@ namespace mm80Plg集計 {
 			uc条件一覧編集_母集団.UsePosUpDown = false;
 			uc条件一覧編集_母集団.mmActive団体 = mmActive団体;
 			uc条件一覧編集_母集団.titleList = mm集計条件.今年度前提条件title;
-			uc条件一覧編集_母集団.FormType = 1;
+			uc条件一覧編集_母集団.FormType = (int)frm条件設定.条件設定Type.母集団;
 			uc条件一覧編集_母集団.doInit();
 			uc条件一覧編集_母集団.doShow(mm集計条件.今年度前提条件);
 
@@ -140,7 +140,7 @@ namespace mm80Plg集計 {
 			uc条件一覧編集_横軸.UsePosUpDown = true;
 			uc条件一覧編集_横軸.mmActive団体 = mmActive団体;
 			uc条件一覧編集_横軸.titleList = mm集計条件.横軸条件title;
-			uc条件一覧編集_横軸.FormType = 1;
+			uc条件一覧編集_横軸.FormType = (int)frm条件設定.条件設定Type.母集団;
 			uc条件一覧編集_横軸.doInit();
 			uc条件一覧編集_横軸.doShow(mm集計条件.横軸条件);
 

@@ -101,7 +101,7 @@ namespace mm80Plg集計
             uc条件一覧編集_母集団.titleList = mm集計条件.前提条件title;
             // Each editor is configured, then given its title list, then doInit, then doShow; the
             // flags here override the designer values.
-            uc条件一覧編集_母集団.FormType = 1;
+            uc条件一覧編集_母集団.FormType = (int)frm条件設定.条件設定Type.母集団;
             uc条件一覧編集_母集団.doInit();
             uc条件一覧編集_母集団.doShow(mm集計条件.前提条件);
             #endregion
@@ -115,7 +115,7 @@ namespace mm80Plg集計
             uc条件一覧編集_横軸.UsePosUpDown = true;
             uc条件一覧編集_横軸.mmActive団体 = mmActive団体;
             uc条件一覧編集_横軸.titleList = mm集計条件.横軸条件title;
-            uc条件一覧編集_横軸.FormType = 1;
+            uc条件一覧編集_横軸.FormType = (int)frm条件設定.条件設定Type.母集団;
             uc条件一覧編集_横軸.doInit();
             uc条件一覧編集_横軸.doShow(mm集計条件.横軸条件);
             #endregion
@@ -132,7 +132,7 @@ namespace mm80Plg集計
             uc条件一覧編集_縦軸.Visible連続追加 = true;
             // Only the row editor uses FormType 2 and data items, matching the single data item
             // the row tab allows.
-            uc条件一覧編集_縦軸.FormType = 2;
+            uc条件一覧編集_縦軸.FormType = (int)frm条件設定.条件設定Type.追加条件;
             uc条件一覧編集_縦軸.doInit();
             uc条件一覧編集_縦軸.doShow(mm集計条件.縦軸条件);
             #endregion
@@ -146,7 +146,7 @@ namespace mm80Plg集計
             uc条件一覧編集_縦軸再掲.UsePosUpDown = true;
             uc条件一覧編集_縦軸再掲.mmActive団体 = mmActive団体;
             uc条件一覧編集_縦軸再掲.titleList = mm集計条件.縦軸再掲条件title;
-            uc条件一覧編集_縦軸再掲.FormType = 1;
+            uc条件一覧編集_縦軸再掲.FormType = (int)frm条件設定.条件設定Type.母集団;
             uc条件一覧編集_縦軸再掲.doInit();
             uc条件一覧編集_縦軸再掲.doShow(mm集計条件.縦軸再掲条件);
             #endregion
