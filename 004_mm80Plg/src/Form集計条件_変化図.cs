@@ -105,10 +105,10 @@ namespace mm80Plg集計
             }
             cmb前年度.SelectedIndex = 0;
 
-            string[] st = new string[] { "すべて", "1回目", "2回目以降" };
+            string[] list回数 = new string[] { "すべて", "1回目", "2回目以降" };
 
             cmb前年度回数.Items.Clear();
-            foreach (String s in st) cmb前年度回数.Items.Add(s);
+            foreach (String s in list回数) cmb前年度回数.Items.Add(s);
             // 0/1/2
 
             mm集計条件 = mm集計.mm集計条件;
@@ -153,11 +153,11 @@ namespace mm80Plg集計
 
 
             // The count is clamped into the label table, e.g. 5 shows "2回目以降" and -1 shows "すべて".
-            int c = skMng.mm母集団.回数;
+            int n回数 = skMng.mm母集団.回数;
 
-            if (c < 0) c = 0;
-            else if (c >= st.Length) c = st.Length - 1;
-            lbl今年度回数.Text = st[c];
+            if (n回数 < 0) n回数 = 0;
+            else if (n回数 >= list回数.Length) n回数 = list回数.Length - 1;
+            lbl今年度回数.Text = list回数[n回数];
 
             uc条件一覧編集_縦軸.VisibleTitle = true;
             uc条件一覧編集_縦軸.Visible区分 = false;

@@ -123,14 +123,14 @@ namespace mm80Plg集計 {
 
 			// The current round is clamped to 0..2 so an out-of-range value shows "すべて" or "2回目以降"
 			// instead of throwing on the array index.
-			lbl今年度.Text = this.skMng.get集計年度(0) + "年度"; int nn = this.skMng.mm母集団.回数;
-			if ( nn < 0 ) {
-				nn = 0;
+			lbl今年度.Text = this.skMng.get集計年度(0) + "年度"; int n回数 = this.skMng.mm母集団.回数;
+			if ( n回数 < 0 ) {
+				n回数 = 0;
 			}
-			else if ( nn >= list回数.Length ) {
-				nn = list回数.Length - 1;
+			else if ( n回数 >= list回数.Length ) {
+				n回数 = list回数.Length - 1;
 			}
-			lbl今年度回数.Text = list回数[nn];
+			lbl今年度回数.Text = list回数[n回数];
 
 			uc条件一覧編集_横軸.VisibleTitle = true;
 			uc条件一覧編集_横軸.Visible区分 = false;
