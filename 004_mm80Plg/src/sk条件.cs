@@ -205,9 +205,8 @@ namespace mm80Plg集計
   
             // Any loaded clause containing "not exists" is refused. The message names the
             // next-year-not-attended item as the source of such clauses.
-            string s1 = "not exists";
             w = getWhere条件;
-            if (w.Contains(s1))
+            if (w.Contains("not exists"))
             {
                 throw new Exception("項目「その他_翌年度_健診_未受診」は集計条件に含める事はできません。");
             }
@@ -231,9 +230,9 @@ namespace mm80Plg集計
         {
             mm50列情報 cp;
             string w = "";
-            string s1, s2;
+            string col;
             cp = mmColumnsUtils.mmGet列情報(mm80Plg集計共通.mmActive団体, xCond[0].id);
-            s1 = tableName + "[" + ColName + "]";
+            col = tableName + "[" + ColName + "]";
             if (cp.isText())
             {
 
@@ -241,35 +240,34 @@ namespace mm80Plg集計
                     case "like":
                         // An empty value means "blank": the trimmed value is empty, it contains a
                         // half-width or full-width space, or it is null.
-                        s2 = (string.IsNullOrEmpty(xCond[0].value))
-                            ? "(RTRIM(" + s1 + ") = '' or " + s1 + " like '% %' or " + s1 + " like '%　%' or " + s1 + " is null)"
-                            : s1 + " like '%" + xEscape(xCond[0].value) + "%'";
+                        w = (string.IsNullOrEmpty(xCond[0].value))
+                            ? "(RTRIM(" + col + ") = '' or " + col + " like '% %' or " + col + " like '%　%' or " + col + " is null)"
+                            : col + " like '%" + xEscape(xCond[0].value) + "%'";
                         break;
                     case "not like":
                         // With a value, nulls are kept explicitly, because in SQL a null never
                         // satisfies "not like".
-                        s2 = (string.IsNullOrEmpty(xCond[0].value))
-                            ? "(RTRIM(" + s1 + ") <> '' And " + s1 + " not like '% %' And " + s1 + " not like '%　%' And " + s1 + " is not null)"
-                            : "(" + s1 + " not like '%" + xEscape(xCond[0].value) + "%' or " + s1 + " is null)";
+                        w = (string.IsNullOrEmpty(xCond[0].value))
+                            ? "(RTRIM(" + col + ") <> '' And " + col + " not like '% %' And " + col + " not like '%　%' And " + col + " is not null)"
+                            : "(" + col + " not like '%" + xEscape(xCond[0].value) + "%' or " + col + " is null)";
                         break;
                     case "=":
-                        s2 = (string.IsNullOrEmpty(xCond[0].value))
-                          ? "(RTRIM(" + s1 + ") = '' or " + s1 + " is null)"
-                          : s1 + " = '" + xEscape(xCond[0].value) + "'";
+                        w = (string.IsNullOrEmpty(xCond[0].value))
+                          ? "(RTRIM(" + col + ") = '' or " + col + " is null)"
+                          : col + " = '" + xEscape(xCond[0].value) + "'";
                         break;
                     case "<>":
                         // "is not null" is added because a null column never satisfies "<>".
-                        s2 = (string.IsNullOrEmpty(xCond[0].value))
-                          ? "(RTRIM(" + s1 + ") <> '' and " + s1 + " is not null)"
-                          : "(" + s1 + " <> '" + xEscape(xCond[0].value) + "' and " + s1 + " is not null)";
+                        w = (string.IsNullOrEmpty(xCond[0].value))
+                          ? "(RTRIM(" + col + ") <> '' and " + col + " is not null)"
+                          : "(" + col + " <> '" + xEscape(xCond[0].value) + "' and " + col + " is not null)";
                         break;
                     // An unknown operator matches every row.
                     default:
-                        s2 = "1 = 1";
+                        w = "1 = 1";
                         break;
 
                 }
-                w = s2;
 
             } else if (cp.isDate())
             {
@@ -283,14 +281,12 @@ namespace mm80Plg集計
                 {
                     // DateTime.Parse throws on text it cannot read and follows the current
                     // culture.
-                    s2 = s1 + " " + xCond[0].logical + " " + xDateValue(xCond[0].value);
-                    w = s2;
+                    w = col + " " + xCond[0].logical + " " + xDateValue(xCond[0].value);
                 }else if (string.IsNullOrEmpty(xCond[0].value))
                 {
-                    s2 = s1 + " " + xCond[1].logical + " " + xDateValue(xCond[1].value);
-                    w = s2;
+                    w = col + " " + xCond[1].logical + " " + xDateValue(xCond[1].value);
                 }else {
-                    w = s1 + " between " + xDateValue(xCond[0].value) + " and " + xDateValue(xCond[1].value);
+                    w = col + " between " + xDateValue(xCond[0].value) + " and " + xDateValue(xCond[1].value);
                 }
             }else
             {
@@ -301,23 +297,21 @@ namespace mm80Plg集計
                 {
                     // Numeric values are inserted unquoted and with no space after the operator.
                     // For example, ">=" and "25" give "[BMI] >=25".
-                    s2 = s1 + " " + xCond[0].logical + xCond[0].value;
-                    w = s2;
+                    w = col + " " + xCond[0].logical + xCond[0].value;
                 }else if (string.IsNullOrEmpty(xCond[0].value))
                 {
-                    s2 = s1 + " " + xCond[1].logical + xCond[1].value;
-                    w = s2;
+                    w = col + " " + xCond[1].logical + xCond[1].value;
                 }else
                 {
                     // Only a ">=" and "<=" pair collapses to between. Any other pair becomes two
                     // comparisons joined by "and".
                     if (">=".Equals(xCond[0].logical) && "<=".Equals(xCond[1].logical))
                     {
-                        w = s1 + " between " + xCond[0].value + " and " + xCond[1].value;
+                        w = col + " between " + xCond[0].value + " and " + xCond[1].value;
 
                     }else
                     {
-                        w = s1 + " " + xCond[0].logical + " " + xCond[0].value + " and " + s1 + " " + xCond[1].logical + " " + xCond[1].value;
+                        w = col + " " + xCond[0].logical + " " + xCond[0].value + " and " + col + " " + xCond[1].logical + " " + xCond[1].value;
                     }
                 }
             }
@@ -348,23 +342,23 @@ namespace mm80Plg集計
 
             // Added conditions are appended left to right with no parentheses. A TagString of "or"
             // gives または; any other value, null included, gives かつ.
-            string s1 = xGet自然語条件式(true);
+            string text = xGet自然語条件式(true);
             sk条件 sk;
 
             if (tag追加条件 != null)
             {
                 
                 sk = tag追加条件;
-                s1 += ("or".Equals(sk.TagString)) ? " または " + sk.get自然語条件式() : " かつ " + sk.get自然語条件式();
+                text += ("or".Equals(sk.TagString)) ? " または " + sk.get自然語条件式() : " かつ " + sk.get自然語条件式();
             }
             if (tag追加条件2 != null)
             {
                 sk = tag追加条件2;
-                s1 += ("or".Equals(sk.TagString)) ? " または " + sk.get自然語条件式() : " かつ " + sk.get自然語条件式();
+                text += ("or".Equals(sk.TagString)) ? " または " + sk.get自然語条件式() : " かつ " + sk.get自然語条件式();
 
             }
 
-            return s1;
+            return text;
         }
 
 
@@ -372,45 +366,45 @@ namespace mm80Plg集計
 
         public string xGet自然語条件式(bool withTitle)
         {
-            string s1 = "";
+            string text = "";
             int w_type = cnType;
 
             switch (w_type)
             {
                 case 5: // 区切り
-                    s1 = "（区分）";
+                    text = "（区分）";
                     break;
                 default:
   
                     mm50列情報 cp = mmColumnsUtils.mmGet列情報(mm80Plg集計共通.mmActive団体, xCond[0].id);
                     if (cp == null)
                     {
-                        s1 = "???";
+                        text = "???";
                     }else if (string.IsNullOrEmpty(xCond[0].logical) && string.IsNullOrEmpty(xCond[1].logical))
                     {
                         // With no operators set, only the column name is shown.
-                        s1 = cp.列名;
+                        text = cp.列名;
                     }else
                     {  
                         if (cp.isText())
                         {
-                            s1 = "「" + xCond[0].value + "」";
+                            text = "「" + xCond[0].value + "」";
                             switch (xCond[0].logical)
                             {
                                 case "=":
-                                    s1 += "と一致する";
+                                    text += "と一致する";
                                     break;  
                                 case "<>":
-                                    s1 += "と一致しない";
+                                    text += "と一致しない";
                                     break;
                                 case "like":
-                                    s1 += "を含む";
+                                    text += "を含む";
                                     break;
                                 case "not like":
-                                    s1 += "を含まない";
+                                    text += "を含まない";
                                     break;
                                 default:
-                                    s1 += " ？？？";
+                                    text += " ？？？";
                                     break;
                             }
 
@@ -419,14 +413,14 @@ namespace mm80Plg集計
                             // The same column on both bounds marks a numeric range, for example
                             // "5.6以上 6.4以下".
                             if (xCond[0].id == xCond[1].id) // 数値範囲指定
-                                s1 = xCond[0].value + xOpTitle(xCond[0].logical) + " " + xCond[1].value + xOpTitle(xCond[1].logical);
+                                text = xCond[0].value + xOpTitle(xCond[0].logical) + " " + xCond[1].value + xOpTitle(xCond[1].logical);
                             else
-                                s1 = xCond[0].value + xOpTitle(xCond[0].logical) + " ？？？";
+                                text = xCond[0].value + xOpTitle(xCond[0].logical) + " ？？？";
                         }
 
                         if (withTitle)
                         {
-                            s1 = cp.列名 + "が " + s1;
+                            text = cp.列名 + "が " + text;
                         }
 
                     }
@@ -434,43 +428,43 @@ namespace mm80Plg集計
             }
 
 
-            return s1;
+            return text;
 
         }
 
 
         private string xOpTitle(string op)
         {
-            string s1="";
+            string text="";
 
             switch (op)
             {
                 case "<":
-                    s1 = "未満";
+                    text = "未満";
                     break;
                 case ">":
-                    s1 = "より大きい";
+                    text = "より大きい";
                     break;
                 case "<=":
-                    s1 = "以下";
+                    text = "以下";
                     break;
                 case ">=":
-                    s1 = "以上";
+                    text = "以上";
                     break;
                 case "=":
-                    s1 = "等しい";
+                    text = "等しい";
                     break;
                 case "!=":
-                    s1 = "等しくない";
+                    text = "等しくない";
                     break;
                 default:
                     // An unknown operator is shown as it stands. Note that the text for "not
                     // equal" is keyed on "!=", not "<>".
-                    s1 = op;
+                    text = op;
                     break;
             }
 
-            return s1;
+            return text;
         }
 
         private string xDateValue(string v)
