@@ -93,7 +93,7 @@ namespace mm80Plg集計
                 ck = co軸条件[i];
                 // Conditions of type 5 produce no WHEN branch but still use up an index, so later
                 // numbers match list positions.
-                if (ck.cnType == 5)
+                if (ck.cnType == (int)sk管理.sk条件種別.sk区切り)
                 {
                     continue;
                 }
@@ -139,7 +139,7 @@ namespace mm80Plg集計
             for (i = 0; i < co軸条件.Count; i++)
             {
                 ck = co軸条件[i];
-                if (ck.cnType == 5)
+                if (ck.cnType == (int)sk管理.sk条件種別.sk区切り)
                 {
                     continue;
                 }
@@ -182,7 +182,7 @@ namespace mm80Plg集計
                 for (i = 0; i < sk.縦軸条件List.Count; i++)
                 {
                     ck = sk.縦軸条件List[i];
-                    if (ck.cnType == 5)
+                    if (ck.cnType == (int)sk管理.sk条件種別.sk区切り)
                     {
                         continue;
                     }
@@ -217,7 +217,7 @@ namespace mm80Plg集計
             for (i = 0; i < sk.横軸条件List.Count; i++)
             {
                 ck = sk.横軸条件List[i];
-                if (ck.cnType == 5)
+                if (ck.cnType == (int)sk管理.sk条件種別.sk区切り)
                 {
                     continue;
                 }
@@ -281,7 +281,7 @@ namespace mm80Plg集計
             o縦1[1] = GetSql軸条件(sk.横軸条件List, true);
 
             cIsquery = "select {a0} as 縦軸, {a1} as 横軸, {colname} from {tableName} as {SQL_ALIAS_健診} where {sqlwhere} order by 縦軸,横軸";
-            cIsquery = cIsquery.Replace("{a0}", o縦1[0]).Replace("{a1}", o縦1[1]).Replace("{colname}", ColName).Replace("{tableName}", tableName).Replace("{SQL_ALIAS_健診}", "mm").Replace("{sqlwhere}", preWhere);
+            cIsquery = cIsquery.Replace("{a0}", o縦1[0]).Replace("{a1}", o縦1[1]).Replace("{colname}", ColName).Replace("{tableName}", tableName).Replace("{SQL_ALIAS_健診}", mm80Plg集計共通.SQL_ALIAS_健診).Replace("{sqlwhere}", preWhere);
 
             return cIsquery;
 
@@ -303,7 +303,7 @@ namespace mm80Plg集計
             for (i = 0; i < co軸条件.Count; i++)
             {
                 ck = co軸条件[i];
-                if (ck.cnType == 5)
+                if (ck.cnType == (int)sk管理.sk条件種別.sk区切り)
                 {
                     continue;
                 }

@@ -371,7 +371,7 @@ namespace mm80Plg集計
 
             switch (w_type)
             {
-                case 5: // 区切り
+                case (int)sk管理.sk条件種別.sk区切り:
                     text = "（区分）";
                     break;
                 default:
