@@ -187,8 +187,7 @@ namespace mm80Plg集計
 
         public bool Exist集計条件(string name)
         {
-            var ret = xmm集計一覧.ContainsKey(name);
-            return ret;
+            return xmm集計一覧.ContainsKey(name);
         }
 
         public string getFileName(string filename)

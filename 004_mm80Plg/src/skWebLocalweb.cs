@@ -168,7 +168,6 @@ namespace mm80Plg集計
         /// <returns></returns>
         private string xHtmlLinkTo(string url, string Title, string linkText,bool bl二行出力, string id = "")
         {
-            string strRetValue;
             // Person-record links show the title "個人詳細" and use class "call-exe"; all other links
             // use "wg-link".
             var s = "個人経過表".Equals(Title) ? "個人詳細" : Title;
@@ -187,9 +186,7 @@ namespace mm80Plg集計
             }
             // The target fragment closes the href quote itself, so it must begin with a quote and
             // leave the attribute open for the closing quote that follows.
-            strRetValue = "<a class=\"" + cls + "\" href=\"" + url + strTarget + "\" title=\"" + s + "\">" + linkText + "</a>";
-
-            return strRetValue;
+            return "<a class=\"" + cls + "\" href=\"" + url + strTarget + "\" title=\"" + s + "\">" + linkText + "</a>";
         }
     }
 }

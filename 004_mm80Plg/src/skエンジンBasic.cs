@@ -249,9 +249,7 @@ namespace mm80Plg集計
             // ----------------------------------
             // 全体SQLを作る
 
-            var dt = "select " + o縦軸 + "," + o2 + " from " + tableName + " where " + sqlWhere + " " + op;
-
-            return dt;
+            return "select " + o縦軸 + "," + o2 + " from " + tableName + " where " + sqlWhere + " " + op;
         }
 
         /// <summary>

@@ -15,9 +15,7 @@ namespace mm80Plg集計 {
             // The URL has the form base/mmp40Detail.doShow/<団体 id>,<record number>.
             url = preUrl + "/mmp40Detail.doShow/" + dn.id + "," + preHID;
 
-            string htmlstr = xHtmlLinkTo(url, "個人経過表", linkText);
-
-            return htmlstr;
+            return xHtmlLinkTo(url, "個人経過表", linkText);
         }
         public string htmlLinkTo集計表内一覧表(string linkText, string Title, sk集計 sk, int y, int Row, int Col, bool bl二行出力 = false) {
             string a, b, c;
@@ -53,10 +51,9 @@ namespace mm80Plg集計 {
         }
 
         private string xHtmlLinkTo(string url, string Title, string linkText, string id = "") {
-            string r = "個人経過表".Equals(Title)
+            return "個人経過表".Equals(Title)
                     ? "<a class=\"call-exe\" href=\"" + url + "\" target=\"_self\" title=\"個人詳細\" id=\"" + id + "\">" + linkText + "</a>"
                     : "<a class=\"wg-link\" href=\"" + url + "\" target=\"_self\" title=\"" + Title + "\">" + linkText + "</a>";
-            return r;
         }
     }
 }

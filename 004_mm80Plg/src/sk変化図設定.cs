@@ -83,8 +83,7 @@ namespace mm80Plg集計
         public void doLoad(string xmlFilePath)
         {
             int t;
-            string[] tVal = new string[2];
-            string[] tVal条件2 = new string[2];
+            string[] tVal;
 
             mm集計条件 = mmEngSave検索条件.doLoad(xmlFilePath, typeof(mmp80集計設定条件)) as mmp80集計設定条件;
 
@@ -152,10 +151,8 @@ namespace mm80Plg集計
                 }
             }
 
-            t = mm集計条件.前年度;
-            前年度 = t;
-            t = mm集計条件.前年度健診回数;
-            前年度健診回数 = t;
+            前年度 = mm集計条件.前年度;
+            前年度健診回数 = mm集計条件.前年度健診回数;
 
             mm今年度前提条件List = new List<sk条件>();
             if (mm集計条件.今年度前提条件 != null)

@@ -191,8 +191,7 @@ namespace mm80Plg集計
         /// </summary>
         public string getSqlWhere年度()
         {
-            string w = xGetSqlWhere("");
-            return w;
+            return xGetSqlWhere("");
         }
 
         /// <summary>
@@ -217,8 +216,7 @@ namespace mm80Plg集計
         {
             // Prefixes every '['. For example, with "t." the clause "[年齢] >= 40" becomes "t.[年齢]
             // >= 40". A '[' inside a quoted value is prefixed too.
-            string w = xWhereSql.Replace("[", tableName + "[");
-            return w;
+            return xWhereSql.Replace("[", tableName + "[");
         }
 
         /// <summary>
@@ -327,9 +325,7 @@ namespace mm80Plg集計
         /// <returns></returns>
         public string getSqlWhereEx(string tableName)
         {
-            string w = getWhere条件.Replace("[", tableName + "[");
-
-            return w;
+            return getWhere条件.Replace("[", tableName + "[");
         }
 
 
@@ -367,9 +363,8 @@ namespace mm80Plg集計
         public string xGet自然語条件式(bool withTitle)
         {
             string text = "";
-            int w_type = cnType;
 
-            switch (w_type)
+            switch (cnType)
             {
                 case (int)sk管理.sk条件種別.sk区切り:
                     text = "（区分）";

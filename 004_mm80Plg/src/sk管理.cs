@@ -138,15 +138,13 @@ namespace mm80Plg集計
         /// <param name="sqlFilter"></param>
         public void exportHTML2(List<sk集計> skArray, string sqlFilter)
         {
-            sk集計 sk;
 
             mm80Plg集計共通.SetProgressMessage("集計を始めます。");
             // Resets the HTML list and the filter before any table is built.
             doExportInit(skArray, sqlFilter,"");
 
-            foreach (sk集計 sk1 in skArray)
+            foreach (sk集計 sk in skArray)
             {
-                sk = sk1;
 
 
                 doExportHTMLfile(sk);
@@ -524,8 +522,7 @@ namespace mm80Plg集計
         {
             // Returns the filter stored by doExportInit, which is also used as the population
             // condition.
-            string str_out = x実行時条件.sqlFilter;
-            return str_out;
+            return x実行時条件.sqlFilter;
         }
 
         #endregion

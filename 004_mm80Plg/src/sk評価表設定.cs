@@ -32,24 +32,22 @@ namespace mm80Plg集計
             // and the next line throws.
             mm集計条件 = mm70toolbox検索条件.mmEngSave検索条件.doLoad(xmlFilePath, typeof(mmp80集計設定条件)) as mmp80集計設定条件;
 
-            var iWk1 = mm集計条件.前年度;
-            this.前年度 = iWk1;
+            this.前年度 = mm集計条件.前年度;
 
-            var iWk2 = mm集計条件.前年度健診回数;
-            this.前年度健診回数 = iWk2;
+            this.前年度健診回数 = mm集計条件.前年度健診回数;
 
             this.mm今年度前提条件List = new System.Collections.Generic.List<sk条件>();
             if (mm集計条件.今年度前提条件 != null)
             {
-                iWk1 = mm集計条件.今年度前提条件.Count;
-                if (iWk1 > 0)
+                var count = mm集計条件.今年度前提条件.Count;
+                if (count > 0)
                 {
 
 
                     // The titles are one comma-separated string and are indexed by condition
                     // position, so there must be at least as many titles as conditions.
                     string[] t = mm集計条件.今年度前提条件title.Split(',');
-                    for (var c = 0; c < iWk1; c++)
+                    for (var c = 0; c < count; c++)
                     {
                         var ck = new sk条件();
                         // Each condition is rebuilt from the saved settings by section name and
