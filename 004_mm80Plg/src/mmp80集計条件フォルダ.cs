@@ -67,9 +67,9 @@ namespace mm80Plg集計
         {
             // Returns null rather than throwing for an unknown name.
             if (!xmm集計一覧.ContainsKey(name)) return null;
-            sk集計 o;
-            xmm集計一覧.TryGetValue(name, out o);
-            return o;
+            sk集計 sk;
+            xmm集計一覧.TryGetValue(name, out sk);
+            return sk;
         }
 
         List<sk集計> xmm集計表一覧;
@@ -135,7 +135,7 @@ namespace mm80Plg集計
                 return;
             }
 
-            sk集計 o;
+            sk集計 sk;
             skMng.doInit(mm50simple.実行環境.フォルダ.設定フォルダ.ToString());
             FileInfo[] files = dir.GetFiles();
             title = dir.Name;
@@ -147,33 +147,33 @@ namespace mm80Plg集計
                 // The comparison is case-sensitive, so ".XML" files are skipped.
                 if (ext != ".xml") continue; //非XMLファイルは読み込まない
 
-                o = new sk集計(skMng);
+                sk = new sk集計(skMng);
                 try {
-                    o.doLoad(fileName);
+                    sk.doLoad(fileName);
                     
-                    if(o.skType == (int)sk管理.sk集計種別.sk変化図)
+                    if(sk.skType == (int)sk管理.sk集計種別.sk変化図)
                     {
-                        xmm変化表一覧.Add(o);
+                        xmm変化表一覧.Add(sk);
                     }
-                    else if (o.skType == (int)sk管理.sk集計種別.sk分布図)
+                    else if (sk.skType == (int)sk管理.sk集計種別.sk分布図)
                     {
-                        xmm分布図一覧.Add(o);
+                        xmm分布図一覧.Add(sk);
                     }
-                    else if (o.skType == (int)sk管理.sk集計種別.sk評価表)
+                    else if (sk.skType == (int)sk管理.sk集計種別.sk評価表)
                     {
-                        xmm評価表一覧.Add(o);
+                        xmm評価表一覧.Add(sk);
                     }
-                    else if (o.skType == (int)sk管理.sk集計種別.sk一覧表)
+                    else if (sk.skType == (int)sk管理.sk集計種別.sk一覧表)
                     {
-                        xmm一覧表一覧.Add(o);
+                        xmm一覧表一覧.Add(sk);
                     }
                     else
                     {
-                        xmm集計表一覧.Add(o);
+                        xmm集計表一覧.Add(sk);
                     }
                     // A duplicate name throws here after the item was already added to its type
                     // list, and the file is then reported as unreadable.
-                    xmm集計一覧.Add(o.name, o);
+                    xmm集計一覧.Add(sk.name, sk);
                 }
                 catch { 
                     if (!mm80Plg集計共通.mmErrXmlList.Contains(fileName)) {
@@ -264,7 +264,7 @@ namespace mm80Plg集計
         ///---------------------------------------------------------------------
         public void doLoad()
         {
-            mmp80集計条件フォルダ o;
+            mmp80集計条件フォルダ folder;
             string actName;
 
             sk管理 skMng = new sk管理();
@@ -294,14 +294,14 @@ namespace mm80Plg集計
                 // Hidden folders are never listed or made active.
                 if ((entry.Attributes & FileAttributes.Hidden) == FileAttributes.Hidden) continue;
 
-                o = new mmp80集計条件フォルダ();
+                folder = new mmp80集計条件フォルダ();
                 var entryPath = skMng.SettingFolderPath + "\\" + entry.Name;
-                o.doLoad(entryPath, skMng);
-                x集計条件フォルダ一覧.Add(entry.Name, o);
+                folder.doLoad(entryPath, skMng);
+                x集計条件フォルダ一覧.Add(entry.Name, folder);
                 
                 if (entry.Name.Equals(actName))
                 {
-                    Active集計条件フォルダ = o;
+                    Active集計条件フォルダ = folder;
                 }
             }
 
@@ -347,9 +347,9 @@ namespace mm80Plg集計
                 mm50simple.実行環境.フォルダ.AppFolderPath + "\\設定\\集計\\標準集計" : 
                 skManager.SettingFolderPath + "\\" + name;
 
-            mmp80集計条件フォルダ o = new mmp80集計条件フォルダ();
-            o.doLoad(p, skMng);
-            Active集計条件フォルダ = o;
+            mmp80集計条件フォルダ folder = new mmp80集計条件フォルダ();
+            folder.doLoad(p, skMng);
+            Active集計条件フォルダ = folder;
         }
 
         public void AddFolder(string name)

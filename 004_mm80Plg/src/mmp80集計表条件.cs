@@ -36,16 +36,16 @@ namespace mm80Plg集計
             if (max > 0)
             {
                 int i;
-                sk条件 col;
+                sk条件 cond;
 
                 // Titles are comma-separated in the same order as the conditions; fewer titles
                 // than conditions throws an index error.
-                var cn条件再掲 = mm集計条件.縦軸再掲条件title.Split(',');
+                var titles = mm集計条件.縦軸再掲条件title.Split(',');
                 for (i = 0; i < max; i++)
                 {
-                    col = new sk条件();
-                    col.doLoad(mm集計条件, "縦軸再掲条件", cn条件再掲[i], i);
-                    縦軸再掲条件一覧.Add(col);
+                    cond = new sk条件();
+                    cond.doLoad(mm集計条件, "縦軸再掲条件", titles[i], i);
+                    縦軸再掲条件一覧.Add(cond);
                 }
             }
         }

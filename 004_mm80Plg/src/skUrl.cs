@@ -89,30 +89,30 @@ namespace mm80Plg集計
             }
 
             // Expected form is /団体/種別/...; index 0 is the empty segment before the leading slash.
-            string[] t = url.Split('/');
-            u.url団体 = t[1];
-            u.urlType = t[2];
-            switch (t[2])
+            string[] segments = url.Split('/');
+            u.url団体 = segments[1];
+            u.urlType = segments[2];
+            switch (segments[2])
             {
                 case "個人":
-                    u.url個人番号 = t[3];
+                    u.url個人番号 = segments[3];
                     // Throws when the segment has no underscore, since IndexOf returns -1.
-                    u.urlbf個人集計名 = t[4].Substring(0, t[4].IndexOf("_"));
-                    u.url個人集計名 = t[4].Substring(t[4].IndexOf("_") + 1);
+                    u.urlbf個人集計名 = segments[4].Substring(0, segments[4].IndexOf("_"));
+                    u.url個人集計名 = segments[4].Substring(segments[4].IndexOf("_") + 1);
                     break;
                 case "集計":
                 case "検索":
-                    u.url母集団 = t[3];
-                    u.url年度 = int.Parse(t[4]);
-                    u.urlbf集計名 = t[5].Substring(0, t[5].IndexOf("_"));
-                    u.url集計名 = t[5].Substring(t[5].IndexOf("_") + 1, t[5].Length - t[5].IndexOf("_") - 1);
+                    u.url母集団 = segments[3];
+                    u.url年度 = int.Parse(segments[4]);
+                    u.urlbf集計名 = segments[5].Substring(0, segments[5].IndexOf("_"));
+                    u.url集計名 = segments[5].Substring(segments[5].IndexOf("_") + 1, segments[5].Length - segments[5].IndexOf("_") - 1);
                     // Row and column stay -1 when the cell segment is absent or has an unexpected
                     // part count.
                     int row = -1;
                     int col = -1;
-                    if (t.Length >= 7 && !string.IsNullOrEmpty(t[6]))
+                    if (segments.Length >= 7 && !string.IsNullOrEmpty(segments[6]))
                     {
-                        string[] rc = t[6].Split('_');
+                        string[] rc = segments[6].Split('_');
                         switch (rc.Length)
                         {
                             // Two parts are row_col; three parts prefix a table number.
@@ -131,7 +131,7 @@ namespace mm80Plg集計
                     u.url集計列 = col;
                     break;
                 case "医療機関":
-                    u.url医療機関 = t[3];
+                    u.url医療機関 = segments[3];
                     break;
                 default:
                     throw new Exception(string.Format("URLが不明です: {0}", url));

@@ -20,8 +20,8 @@ namespace mm80Plg集計
         /// </summary>
         public string GetHtml集計表内一覧表(int y, sk集計 sk, string strFilter, string sql絞込み, int Row, int Col, string linkToSearch, int page, ref string OutputFile)
         {
-            sk集計結果表 _xSkObj;
-            _xSkObj = null;
+            sk集計結果表 tbl;
+            tbl = null;
             string filepath;
             List<sk集計> li = new List<sk集計>();
             li.Add(sk);
@@ -34,39 +34,39 @@ namespace mm80Plg集計
             if (sk.skType == (int)sk管理.sk集計種別.sk変化図)
             {
                 var skObj = new sk集計表_変化表(skMng);
-                _xSkObj = skObj.do集計_一覧表(sk, Row, Col, page);
+                tbl = skObj.do集計_一覧表(sk, Row, Col, page);
             }
             else if (sk.skType == (int)sk管理.sk集計種別.sk分布図)
             {
                 var skObj = new sk集計表_分布図(skMng);
-                _xSkObj = skObj.do集計_一覧表(sk, Row, Col, page);
+                tbl = skObj.do集計_一覧表(sk, Row, Col, page);
             }
             else if (sk.skType == (int)sk管理.sk集計種別.sk評価表)
             {
                 var skObj = new sk集計表_評価表(skMng);
-                _xSkObj = skObj.do集計_一覧表(sk, Row, Col, page);
+                tbl = skObj.do集計_一覧表(sk, Row, Col, page);
             }
             else if (sk.is年度集計)
             {
                 var skObj = new sk集計表_年度集計表(skMng);
-                _xSkObj = skObj.do集計_一覧表(sk, Row, Col, page);
+                tbl = skObj.do集計_一覧表(sk, Row, Col, page);
             }
             else
             {
                 var skObj = new sk集計表_集計表(skMng);
-                _xSkObj = skObj.do集計_一覧表(sk, Row, Col, page);
+                tbl = skObj.do集計_一覧表(sk, Row, Col, page);
             }
 
             // 実行時に設定されたオプションはリンクに含めないようにする
             urlQuery = linkMng.GetUrl集計表内一覧表(mm80Plg集計共通.mmActive団体, y, sk, Row, Col);
             linkToSearch = "<div id=\"wg-url\" value=\"" + urlQuery + "?page=" + page.ToString() + "\"><div id=\"wg-search\">";
 
-            _xSkObj.naviUrl = urlQuery;
-            sqlFilter = _xSkObj.sqlFilter;
+            tbl.naviUrl = urlQuery;
+            sqlFilter = tbl.sqlFilter;
 
             // The file name is made unique per tally, row and column, e.g. ts_name_3_2.html.
             filepath = skMng.ExportFolder + "\\" + sk.ts + "_" + sk.name + "_" + Row.ToString() + "_" + Col.ToString() + ".html";
-            skMng.zOutputOneHtml(skMng.defaultSk一覧表, filepath, _xSkObj, linkToSearch, sk);
+            skMng.zOutputOneHtml(skMng.defaultSk一覧表, filepath, tbl, linkToSearch, sk);
             mm80Plg集計共通.SetProgressMessage("集計が終わりました。");
 
             OutputFile = filepath;

@@ -99,13 +99,13 @@ namespace mm80Plg集計
                 return "<h1>集計条件「" + System.Net.WebUtility.HtmlEncode(name) + "」は見つかりません。</h1>";
             }
 
-            var csv = skMng.Active集計条件フォルダ().get集計条件(name);
+            var sk = skMng.Active集計条件フォルダ().get集計条件(name);
 
             // 行動変容の検索条件をつけるために場所ファイル名保持
-            csv.ts = url.bf集計名;
+            sk.ts = url.bf集計名;
 
             // 集計を行う
-            var op = "";
+            var html = "";
 
             // The option text is read as "page=N"; with no option the first page is shown.
             int page = !string.IsNullOrEmpty(url.opt) ? mm40Database.sqlCInt(url.opt.Replace("page=", "")) : 1;
@@ -120,13 +120,13 @@ namespace mm80Plg集計
             {
                 var web = mm80Plg集計共通.web管理;
                 web.setSkMng = skMng;
-                op = web.GetHtml集計表内一覧表(year, csv, strFilter, "", url.集計行, url.集計列, "", page, ref OutputFile);
+                html = web.GetHtml集計表内一覧表(year, sk, strFilter, "", url.集計行, url.集計列, "", page, ref OutputFile);
                 // The filter built by the shared web object is copied out so the caller can read
                 // the SQL used for this list.
                 sqlFilter = web.sqlFilter;
             }
 
-            return op;
+            return html;
 
         }
 
@@ -170,7 +170,7 @@ namespace mm80Plg集計
         {
             // Person-record links show the title "個人詳細" and use class "call-exe"; all other links
             // use "wg-link".
-            var s = "個人経過表".Equals(Title) ? "個人詳細" : Title;
+            var linkTitle = "個人経過表".Equals(Title) ? "個人詳細" : Title;
             var cls = "個人経過表".Equals(Title) ? "call-exe" : "wg-link";
 
             var strTarget = "";
@@ -186,7 +186,7 @@ namespace mm80Plg集計
             }
             // The target fragment closes the href quote itself, so it must begin with a quote and
             // leave the attribute open for the closing quote that follows.
-            return "<a class=\"" + cls + "\" href=\"" + url + strTarget + "\" title=\"" + s + "\">" + linkText + "</a>";
+            return "<a class=\"" + cls + "\" href=\"" + url + strTarget + "\" title=\"" + linkTitle + "\">" + linkText + "</a>";
         }
     }
 }

@@ -28,7 +28,7 @@ namespace mm80Plg集計
             // ---------------------------------------
             // 下にカラムにカラムを付ける
 
-            var a = new string[2];
+            var queries = new string[2];
             // An empty precondition becomes "1 = 1" so that the " and " joined next still forms
             // valid SQL.
             var preWhere = sk.getSqlWhere前提条件(true);
@@ -41,11 +41,11 @@ namespace mm80Plg集計
 
             // The first query counts per row condition; the second, with is総計 set, counts the
             // whole population as row 0.
-            a[0] = this.xGetSqlFrom横軸条件(sk, tableName, preWhere, false);
-            a[1] = this.xGetSqlFrom横軸条件(sk, tableName, preWhere, true);
+            queries[0] = this.xGetSqlFrom横軸条件(sk, tableName, preWhere, false);
+            queries[1] = this.xGetSqlFrom横軸条件(sk, tableName, preWhere, true);
 
             // Ordering by 縦軸 puts the grand total row (0) first, then rows 1..n.
-            strSql = a[0] + " union all " + a[1] + " order by 縦軸";
+            strSql = queries[0] + " union all " + queries[1] + " order by 縦軸";
 
             Debug.WriteLine(strSql);
 
@@ -168,13 +168,13 @@ namespace mm80Plg集計
 
             // ---------------------------------------
             // 上にカラムにカラムを付ける
-            string op, o2, ounit, o縦軸;
+            string groupBy, counts, caseSql, o縦軸;
             if (is総計)
             {
                 // The total query has a constant row id 0 and no group by, so it yields exactly
                 // one row.
                 o縦軸 = "0 as 縦軸";
-                op = "";
+                groupBy = "";
             }
             else
             {
@@ -197,20 +197,20 @@ namespace mm80Plg集計
                     sl.Add(strSql);
                 }
 
-                ounit = "CASE ";
+                caseSql = "CASE ";
                 for (i = 0; i < sl.Count; i++)
                 {
                     // This joins branches with "\n\r" while the other CASE builders use "\r\n";
                     // both are whitespace to SQL.
-                    ounit = ounit + sl[i] + "\n\r";
+                    caseSql = caseSql + sl[i] + "\n\r";
                 }
-                ounit = ounit + " END ";
+                caseSql = caseSql + " END ";
 
-                o縦軸 = ounit + " as 縦軸";
+                o縦軸 = caseSql + " as 縦軸";
 
                 // Grouping repeats the same CASE expression used for 縦軸 so that each count row
                 // belongs to one row number.
-                op = "group by " + ounit;
+                groupBy = "group by " + caseSql;
             }
 
             sl = new List<string>();
@@ -230,7 +230,7 @@ namespace mm80Plg集計
 
             // 総人数 counts every row matching the where clause, whether or not any column condition
             // holds.
-            o2 = "COUNT(*) as 総人数";
+            counts = "COUNT(*) as 総人数";
             if (sl.Count == 0)
             {
 
@@ -243,13 +243,13 @@ namespace mm80Plg集計
                 {
                     ck横[i] = sl[i];
                 }
-                o2 = o2 + "," + string.Join(",\r\n", ck横);
+                counts = counts + "," + string.Join(",\r\n", ck横);
             }
 
             // ----------------------------------
             // 全体SQLを作る
 
-            return "select " + o縦軸 + "," + o2 + " from " + tableName + " where " + sqlWhere + " " + op;
+            return "select " + o縦軸 + "," + counts + " from " + tableName + " where " + sqlWhere + " " + groupBy;
         }
 
         /// <summary>
@@ -262,9 +262,9 @@ namespace mm80Plg集計
         /// <returns></returns>
         public string getSql一覧(sk集計 sk, string tableName, string whereQuery, string ColName)
         {
-            string cIsquery;
+            string query;
 
-            var o縦1 = new string[2];
+            var caseSqls = new string[2];
 
             var preWhere = sk.getSqlWhere前提条件(true);
             if (string.IsNullOrEmpty(preWhere))
@@ -275,13 +275,13 @@ namespace mm80Plg集計
             preWhere = preWhere + " and " + whereQuery;
 
             // Both axes get an ELSE branch here, so rows matching no condition are still listed.
-            o縦1[0] = GetSql軸条件(sk.縦軸条件List, true);
-            o縦1[1] = GetSql軸条件(sk.横軸条件List, true);
+            caseSqls[0] = GetSql軸条件(sk.縦軸条件List, true);
+            caseSqls[1] = GetSql軸条件(sk.横軸条件List, true);
 
-            cIsquery = "select {a0} as 縦軸, {a1} as 横軸, {colname} from {tableName} as {SQL_ALIAS_健診} where {sqlwhere} order by 縦軸,横軸";
-            cIsquery = cIsquery.Replace("{a0}", o縦1[0]).Replace("{a1}", o縦1[1]).Replace("{colname}", ColName).Replace("{tableName}", tableName).Replace("{SQL_ALIAS_健診}", mm80Plg集計共通.SQL_ALIAS_健診).Replace("{sqlwhere}", preWhere);
+            query = "select {a0} as 縦軸, {a1} as 横軸, {colname} from {tableName} as {SQL_ALIAS_健診} where {sqlwhere} order by 縦軸,横軸";
+            query = query.Replace("{a0}", caseSqls[0]).Replace("{a1}", caseSqls[1]).Replace("{colname}", ColName).Replace("{tableName}", tableName).Replace("{SQL_ALIAS_健診}", mm80Plg集計共通.SQL_ALIAS_健診).Replace("{sqlwhere}", preWhere);
 
-            return cIsquery;
+            return query;
 
         }
         /// <summary>
@@ -317,18 +317,18 @@ namespace mm80Plg集計
             }
 
             // こうて部
-            string ounit;
-            ounit = "CASE ";
+            string caseSql;
+            caseSql = "CASE ";
 
             for (i = 0; i < sl.Count; i++)
             {
-                ounit = ounit + sl[i] + "\r\n";
+                caseSql = caseSql + sl[i] + "\r\n";
             }
 
-            ounit = ounit + " END ";
+            caseSql = caseSql + " END ";
 
 
-            return ounit;
+            return caseSql;
         }
 
 

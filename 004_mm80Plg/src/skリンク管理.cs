@@ -18,23 +18,21 @@ namespace mm80Plg集計 {
             return xHtmlLinkTo(url, "個人経過表", linkText);
         }
         public string htmlLinkTo集計表内一覧表(string linkText, string Title, sk集計 sk, int y, int Row, int Col, bool bl二行出力 = false) {
-            string a, b, c;
+            string cls, target;
 
             // The class must match the one the page script handles: call-exe for personal pages
             // and wg-link for lists.
-            a = "個人経過表".Equals(Title) ? "call-exe" : "wg-link";
+            cls = "個人経過表".Equals(Title) ? "call-exe" : "wg-link";
 
             if ("個人経過表".Equals(Title) || "一覧表".Equals(Title)) {
-                // b closes the href quote and opens a target attribute that the quote added after it closes.
-                b = ("一覧表".Equals(Title) & bl二行出力) ? "\" target=\"_self" : "";
+                // target closes the href quote and opens a target attribute that the quote added after it closes.
+                target = ("一覧表".Equals(Title) & bl二行出力) ? "\" target=\"_self" : "";
             } else {
-                b = "\" target=\"_self";
+                target = "\" target=\"_self";
             }
             // The path is /<団体名>/集計/a/<year>/<ts>_<name>/<Row>_<Col>, and do集計_一覧表 takes the same
             // Row/Col meaning.
-            c = "<a class=\"" + a + "\"" + " href=\"" + preUrl + "/" + mm80Plg集計共通.mmActive団体.名称 + "/集計/a/" + y + "/" + sk.ts + "_" + sk.name + "/" + Row + "_" + Col + b + "\" title=\"一覧表\">" + linkText + "</a>";
-
-            return c;
+            return "<a class=\"" + cls + "\"" + " href=\"" + preUrl + "/" + mm80Plg集計共通.mmActive団体.名称 + "/集計/a/" + y + "/" + sk.ts + "_" + sk.name + "/" + Row + "_" + Col + target + "\" title=\"一覧表\">" + linkText + "</a>";
         }
 
         public string getWgUrlPath(string url) {

@@ -162,7 +162,7 @@ namespace mm80Plg集計
         public int ucフィルタget健診回数(string sqlFilter)
         {
 
-            int w_健診回数 = 0;
+            int 健診回数 = 0;
 
             try
             {
@@ -182,7 +182,7 @@ namespace mm80Plg集計
                         string[] sql_key = sql_keys[0].Split('=');
                         if (sql_key.Count() >= 2)
                         {
-                            w_健診回数 = int.Parse(sql_key[1]);
+                            健診回数 = int.Parse(sql_key[1]);
                         }
                     }
 
@@ -190,7 +190,7 @@ namespace mm80Plg集計
             }
             catch { };//例外処理
 
-            return w_健診回数;
+            return 健診回数;
         }
 
         /// <summary>
@@ -221,14 +221,14 @@ namespace mm80Plg集計
 
             try
             {
-                var plg集計 = new Norrevo.Multimarker.mm50SimpleList.mmPlugin();
+                var simpleList = new Norrevo.Multimarker.mm50SimpleList.mmPlugin();
                 mmPluginParameter parm = new mmPluginParameter();
                 parm.団体 = mm80Plg集計共通.mmActive団体;
                 parm.健診年度 = this.mm健診年度;
                 parm.args = new string[] { sqlFilter,this.sqlOrderBy};
 
-                plg集計.doInit();
-                plg集計.doShow(parm);
+                simpleList.doInit();
+                simpleList.doShow(parm);
             }
 
             catch (Exception e)
@@ -292,7 +292,7 @@ namespace mm80Plg集計
             string path = ExportFolder + "\\" + sk.ts + "_" + sk.name + ".html";
             xOutputHtmlFolder = path;
 
-            List<sk集計結果表> xResult3;
+            List<sk集計結果表> tbls;
 
 
             // Only these four types write a file. Any other skType, including sk一覧表, produces
@@ -302,20 +302,20 @@ namespace mm80Plg集計
 
                 case (int)sk管理.sk集計種別.sk分布図:
                     sk集計表_分布図 skList0 = new sk集計表_分布図(this);
-                    xResult3 = skList0.do集計(sk, "2", "1=1");
-                    xOutputHTML(sk, path, xResult3);
+                    tbls = skList0.do集計(sk, "2", "1=1");
+                    xOutputHTML(sk, path, tbls);
 
                     break;
                 case (int)sk管理.sk集計種別.sk変化図:
                     sk集計表_変化表 skList1 = new sk集計表_変化表(this);
-                    xResult3 = skList1.do集計(sk,this.naviPage);
-                    xOutputHTML(sk, path, xResult3);
+                    tbls = skList1.do集計(sk,this.naviPage);
+                    xOutputHTML(sk, path, tbls);
 
                     break;
                 case (int)sk管理.sk集計種別.sk評価表:
                     sk集計表_評価表 skList92 = new sk集計表_評価表(this);
-                    xResult3 = skList92.do集計(sk, this.naviPage);
-                    xOutputHTML(sk, path, xResult3);
+                    tbls = skList92.do集計(sk, this.naviPage);
+                    xOutputHTML(sk, path, tbls);
                     break;
 
                 //集計表
@@ -324,15 +324,15 @@ namespace mm80Plg集計
                     if (sk.is年度集計)
                     {
                         sk集計表_年度集計表 skList2 = new sk集計表_年度集計表(this);
-                        xResult3 = skList2.do集計(sk, this.naviPage);
+                        tbls = skList2.do集計(sk, this.naviPage);
 
                     }
                     else
                     {
                         sk集計表_集計表 skList2 = new sk集計表_集計表(this);
-                        xResult3 = skList2.do集計(sk, "1=1");
+                        tbls = skList2.do集計(sk, "1=1");
                     }
-                    xOutputHTML(sk, path, xResult3);
+                    xOutputHTML(sk, path, tbls);
                     break;
 
 
