@@ -7,7 +7,7 @@ namespace mm80Plg集計
     public static class mm80Plg集計共通
     {
         public const string SQL_ALIAS_健診 = "mm";
-        public static mmp80集計条件フォルダ管理 obj;
+        public static mmp80集計条件フォルダ管理 x集計条件フォルダ管理;
 
         public static skWeb xWebManager;
         public static skWeb web管理
@@ -39,14 +39,14 @@ namespace mm80Plg集計
         {
             get
             {
-                if (obj == null)
+                if (x集計条件フォルダ管理 == null)
                 {
-                    obj = new mmp80集計条件フォルダ管理();
+                    x集計条件フォルダ管理 = new mmp80集計条件フォルダ管理();
                 }
                 // The output folder is re-applied on every access, not only when the manager is
                 // first created, so a changed environment folder takes effect on the next read.
-                obj.doInit(mm50simple.実行環境.フォルダ.出力先フォルダ);
-                return obj;
+                x集計条件フォルダ管理.doInit(mm50simple.実行環境.フォルダ.出力先フォルダ);
+                return x集計条件フォルダ管理;
             }
         }
 

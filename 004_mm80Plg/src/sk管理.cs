@@ -68,7 +68,7 @@ namespace mm80Plg集計
         {
             get
             {
-                return xOutputHtmlFolder;
+                return xOutputHtmlPath;
             }
         }
 
@@ -241,7 +241,7 @@ namespace mm80Plg集計
         private List<string> xHtmlFiles;
         private string xOutputRootFolder;
         private string xSqlフィルタ条件;
-        private string xOutputHtmlFolder;
+        private string xOutputHtmlPath;
 
         public void zOutputOneHtml(sk集計 sk, string path, sk集計結果表 tbl,string append, sk集計 skOrg )
         {
@@ -287,10 +287,10 @@ namespace mm80Plg集計
 
         private void doExportHTMLfile(sk集計 sk)
         {
-            // The file is named ts_name.html. xOutputHtmlFolder holds this file path, not a
+            // The file is named ts_name.html. xOutputHtmlPath holds this file path, not a
             // folder.
             string path = ExportFolder + "\\" + sk.ts + "_" + sk.name + ".html";
-            xOutputHtmlFolder = path;
+            xOutputHtmlPath = path;
 
             List<sk集計結果表> tbls;
 
