@@ -37,7 +37,7 @@ namespace mm80Plg集計
 
             // A new manager is built on every show, loading settings from the settings folder.
             this.skMng = new sk管理();
-            this.skMng.doInit(実行環境.フォルダ.設定フォルダ.ToString());
+            this.skMng.doInit(実行環境.フォルダ.設定フォルダ);
 
             var frm = new FormMain();
             frm.mmActivePlugin = this;

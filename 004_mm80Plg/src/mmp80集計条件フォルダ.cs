@@ -136,7 +136,7 @@ namespace mm80Plg集計
             }
 
             sk集計 sk;
-            skMng.doInit(mm50simple.実行環境.フォルダ.設定フォルダ.ToString());
+            skMng.doInit(mm50simple.実行環境.フォルダ.設定フォルダ);
             FileInfo[] files = dir.GetFiles();
             title = dir.Name;
             foreach (FileInfo file in files)

@@ -178,7 +178,7 @@ namespace mm80Plg集計
             {
                 // List links open in the same window only for two-row output; person-record links
                 // never get a target.
-                strTarget = "一覧表".Equals(Title) & bl二行出力 == true ? "\" target=\"_self" : "";
+                strTarget = "一覧表".Equals(Title) & bl二行出力 ? "\" target=\"_self" : "";
             }
             else
             {

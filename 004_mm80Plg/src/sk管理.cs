@@ -57,7 +57,7 @@ namespace mm80Plg集計
         {
             get
             {
-                return mm50simple.実行環境.フォルダ.設定フォルダ.ToString() + "\\集計\\集計";
+                return mm50simple.実行環境.フォルダ.設定フォルダ + "\\集計\\集計";
             }
         }
 
