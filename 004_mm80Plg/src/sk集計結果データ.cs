@@ -23,8 +23,7 @@ namespace mm80Plg集計
         public string PercentageTitle()
         {
             // Percentage is a fraction, so 0.125 prints as "12.5%".
-            string ret = (this.NNCount <= 0 ? "-" : (string.Format("{0:f1}", this.Percentage * 100) + "%"));
-            return ret;
+            return (this.NNCount <= 0 ? "-" : (string.Format("{0:f1}", this.Percentage * 100) + "%"));
         }
 
     }

@@ -229,11 +229,7 @@ namespace mm80Plg集計
 
         private bool Exist区切り()
         {
-            bool ret = false;
-
-            ret = this.xRowSection.Count > 0;
-
-            return ret;
+            return this.xRowSection.Count > 0;
         }
 
         /// <summary>

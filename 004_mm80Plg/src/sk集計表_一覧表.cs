@@ -181,8 +181,7 @@ namespace mm80Plg集計
             // No listed columns means every column of the table is selected with its prefix.
             if (Cols.Length == 0)
             {
-                var cRetValue = tablePre + ".*";
-                return cRetValue;
+                return tablePre + ".*";
             }
             else
             {
@@ -216,8 +215,7 @@ namespace mm80Plg集計
         /// <returns></returns>
         private string xGetKeys()
         {
-            var cRetValue = mm個人識別.sql列名(mm80Plg集計共通.mmActive団体, "");
-            return cRetValue;
+            return mm個人識別.sql列名(mm80Plg集計共通.mmActive団体, "");
         }
         private string Get判定値列名(string ColName)
         {

@@ -179,13 +179,10 @@ namespace mm80Plg集計
         private int xGet合計値(Dictionary<string, string> diCount, sk集計 sk, string Col)
         {
             int RowCnt = sk.縦軸条件List.Count + 1;
-            int Cnt;
 
             int allCnt = diCount.ContainsKey("0," + Col) ? mm50simple.mm40Database.sqlCInt(diCount["0," + Col]) : 0;
             int ctCnt = diCount.ContainsKey(RowCnt.ToString() + "," + Col) ? mm50simple.mm40Database.sqlCInt(diCount[RowCnt.ToString() + "," + Col]) : 0;
-            Cnt = allCnt - ctCnt;
-
-            return Cnt;
+            return allCnt - ctCnt;
         }
 
         private string xGetHtmlCount(int n, int Row, int Col, sk集計 sk)

@@ -270,8 +270,7 @@ namespace mm80Plg集計 {
             // Name.Substring(2,6) takes six characters from the colour name after its first two.
             color += (sk.変化図設定.xColor[Index] == 0) ?
                 "000000" : mm50simple.実行環境.色設定.mm40判定値色(sk.変化図設定.xColor[Index]).Name.Substring(2,6);
-            string re = "<color hex=\"" + color + "\">" + text + "</color>";
-            return re;
+            return "<color hex=\"" + color + "\">" + text + "</color>";
         }
 
 
@@ -293,8 +292,7 @@ namespace mm80Plg集計 {
             // Rounds v down to a multiple of 10·xDelta, then moves Upper blocks of 10 steps. For
             // example, with v=6.1, step 0.1 and Upper 1, the result is 7.0. Upper -1 gives the
             // block below.
-            double ret = (Math.Truncate(v / xDelta / 10) + Upper) * 10 * (xDelta);
-            return ret;
+            return (Math.Truncate(v / xDelta / 10) + Upper) * 10 * (xDelta);
         }
 
         /// <summary>
@@ -314,8 +312,7 @@ namespace mm80Plg集計 {
         /// </summary>
         private double xValue(int Index) {
             //indexが1のときxMin
-            double ret = (Index - 1) * xDelta + xMin;
-            return ret;
+            return (Index - 1) * xDelta + xMin;
         }
 
         /// <summary>

@@ -89,8 +89,7 @@ namespace mm80Plg集計
 					// index 1.
 					tR=skSetting(sk).縦軸条件List[Col-((int)Math.Round((Col-1)*0.5)+2)];
 					sName=tJ.ColName;
-					string sql=xSqlBase(sk)+" and "+tR.getSqlWhereEx("t2.")+" and "+tJ.getSqlWhereEx("t1.");
-					sSql=sql;
+					sSql=xSqlBase(sk)+" and "+tR.getSqlWhereEx("t2.")+" and "+tJ.getSqlWhereEx("t1.");
 					Debug.WriteLine(sSql);
 				}
 				sk集計表_変化図一覧 refS=new sk集計表_変化図一覧(skMng);
@@ -116,8 +115,7 @@ namespace mm80Plg集計
 				{
 					tJ=sk.変化図設定.縦軸条件List[Row-1];
 					// Lists this year's records (t2) of people in the chosen last-year category.
-					string sql="[健診_健診データ番号] in (select "+ "t2" + ".[健診_健診データ番号] "+xSqlBase(sk)+" and "+tJ.getSqlWhereEx("t1.")+")";
-					sSql=sql;
+					sSql="[健診_健診データ番号] in (select "+ "t2" + ".[健診_健診データ番号] "+xSqlBase(sk)+" and "+tJ.getSqlWhereEx("t1.")+")";
 					sName=tJ.title;
 					Debug.WriteLine(sSql);
 				}
@@ -134,8 +132,7 @@ namespace mm80Plg集計
 					sName=tJ.title+" で "+tR.title;
 					// Adds the this-year category on t2 to the last-year category on t1, so only
 					// people in that exact cell are listed.
-					string sql="[健診_健診データ番号] in (select "+ "t2" + ".[健診_健診データ番号] "+xSqlBase(sk)+" and "+tR.getSqlWhereEx("t2.")+" and "+tJ.getSqlWhereEx("t1.")+")";
-					sSql=sql;
+					sSql="[健診_健診データ番号] in (select "+ "t2" + ".[健診_健診データ番号] "+xSqlBase(sk)+" and "+tR.getSqlWhereEx("t2.")+" and "+tJ.getSqlWhereEx("t1.")+")";
 					Debug.WriteLine(sSql);
 				}
 				sk集計表_一覧表 refH=new sk集計表_一覧表(skMng);
@@ -157,11 +154,9 @@ namespace mm80Plg集計
 		public string GetSqlWhere母集団(sk集計 sk,int y,string tablePre)
 		{
 			// 母集団のデフォルトを見る
-			string sqlWhere;
 			// y==0 means the current year, which is population index 2. Any other value uses the
 			// previous-year population.
-			sqlWhere=y==0? xGetSqlWhere母集団(sk,2,tablePre):xGetSqlWhere母集団(sk,1,tablePre);
-			return sqlWhere;
+			return y==0? xGetSqlWhere母集団(sk,2,tablePre):xGetSqlWhere母集団(sk,1,tablePre);
 
 		}
 		#endregion
@@ -442,8 +437,7 @@ namespace mm80Plg集計
 			string where全部 = skMng.getWhereQueryフィルタ条件();
 			mmp80検索条件_SQL式 refFilt = new mmp80検索条件_SQL式();
 			refFilt.doSet(null, where全部, "");
-			string where全部富んび = refFilt.getSqlWhereEx(tablePre);
-			return where全部富んび;
+			return refFilt.getSqlWhereEx(tablePre);
 		}
 
 		string xSqlWhere母集団(string tableName,int y,List<sk条件> coCn,mm50列情報 変化列名)

@@ -149,12 +149,10 @@ namespace mm80Plg集計 {
             const string sqlFormat =
             "{GetSqlNendoMain}\r\nunion all \r\n    {GetSqlSumMain}\r\norder by 縦軸\r\n            ";
 
-            string sqlV =
+            return
                 sqlFormat.
                 Replace("{GetSqlNendoMain}", xGetSqlNendoMain(sk)).
                 Replace("{GetSqlSumMain}", xGetSqlSumMain(sk));
-
-            return sqlV;
         }
 
         private string xGetSqlNendoMain(sk集計 sk) {
@@ -179,8 +177,7 @@ namespace mm80Plg集計 {
             string vSqlGroup = "group by " + vSql縦軸_header;
             string vSqlCount = xGetSqlCount(sk);
 
-            string vSqlMain = "select " + vSql縦軸 + "," + vSqlCount + xSqlBase(sk) + vSqlGroup;
-            return vSqlMain;
+            return "select " + vSql縦軸 + "," + vSqlCount + xSqlBase(sk) + vSqlGroup;
         }
 
         private string xGetSqlSumMain(sk集計 sk) {
@@ -189,8 +186,7 @@ namespace mm80Plg集計 {
             string vSqlWhere縦軸条件 = xGetSqlWhere縦軸条件(sk);
             // xSqlBase already ends in a WHERE clause, so the all-years condition is added with
             // "and".
-            string vSqlMain = "select " + vSql縦軸 + "," + vSqlCount + xSqlBase(sk) + " and " + vSqlWhere縦軸条件;
-            return vSqlMain;
+            return "select " + vSql縦軸 + "," + vSqlCount + xSqlBase(sk) + " and " + vSqlWhere縦軸条件;
         }
 
         private string xGetSqlCount(sk集計 sk) {
@@ -222,8 +218,7 @@ namespace mm80Plg集計 {
             // is passed as the lower bound.
             v年WHERE.SetValue(列_実施年月日, "", (skMng.get集計年度(0) + 1).ToString() + "/03/31");
 
-            var sqlBase = " from " + mm80Plg集計共通.mmActive団体.Tables.sql共通 + " where " + s + " and " + v年WHERE.getSqlWhere年度();
-            return sqlBase;
+            return " from " + mm80Plg集計共通.mmActive団体.Tables.sql共通 + " where " + s + " and " + v年WHERE.getSqlWhere年度();
         }
 
         /// <summary>
@@ -243,9 +238,7 @@ namespace mm80Plg集計 {
                 }
             }
             // Index -1 ORs all years. An index that is out of range gives an empty join.
-            string sqlWhere = "(" + sk.getJoinString(" or ", sqlWheres, false) + ")";
-
-            return sqlWhere;
+            return "(" + sk.getJoinString(" or ", sqlWheres, false) + ")";
         }
 
         private int xGetMinYear(sk集計 sk) {
@@ -396,11 +389,9 @@ namespace mm80Plg集計 {
         }
 
         private string xGetHtmlCount(int n, int Row, int Col, sk集計 sk) {
-            string str;
             skリンク管理 mng = new skリンク管理();
             // A zero count is shown as plain text with no link.
-            str = (n == 0) ? "0" : mng.htmlLinkTo集計表内一覧表(n.ToString(), "一覧表", sk, skMng.get集計年度(0), Row, Col);
-            return str;
+            return (n == 0) ? "0" : mng.htmlLinkTo集計表内一覧表(n.ToString(), "一覧表", sk, skMng.get集計年度(0), Row, Col);
         }
 
         /// <summary>

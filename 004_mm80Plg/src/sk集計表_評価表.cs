@@ -317,7 +317,7 @@ namespace mm80Plg集計
         {
             string[] tblNames = new string[2];
 
-            string r, whereS;
+            string whereS;
             string[] wheres = new string[2];
             tblNames[0] = mm80Plg集計共通.mmActive団体.Tables.sql共通;
             tblNames[1] = mm80Plg集計共通.mmActive団体.Tables.sql共通;
@@ -333,8 +333,7 @@ namespace mm80Plg集計
 
             whereS = whereS.Replace("{tablename}", tblNames[0]).Replace("{a0}", wheres[0]).Replace("{a1}", wheres[1]).Replace("{個人識別キー}", mm個人識別.sqlOn個人識別キー(mm80Plg集計共通.mmActive団体, "t1", "t2"));
 
-            r = whereS;
-            return r;
+            return whereS;
         }
 
 
@@ -385,7 +384,7 @@ namespace mm80Plg集計
 
         private string xSqlWhere母集団(string tableName, int y, List<sk条件> coCn)
         {
-            string r, s;
+            string s;
             s = skMng.mm母集団.getWhereQuery別年度条件(y);
             // Qualifies the date column with the alias, so it is unambiguous when both t1 and t2
             // are in scope.
@@ -396,8 +395,7 @@ namespace mm80Plg集計
                 s = s + " and " + cn.getSqlWhere();
             }
 
-            r = s;
-            return r;
+            return s;
         }
 
         private string xGetSqlフィルタ条件With表名(string tablePre)
@@ -612,8 +610,7 @@ namespace mm80Plg集計
             int val2 = (int)NendoType.NendoType_BeforeNendo;
             int tc = diCount.ContainsKey(val1.ToString() + "," + itemKey) ? int.Parse(diCount[val1.ToString() + "," + itemKey]) : 0;
             int tcBefore = diCount.ContainsKey(val2.ToString() + "," + itemKey) ? int.Parse(diCount[val2.ToString() + "," + itemKey]) : 0;
-            int tcDiff = tc - tcBefore;
-            return tcDiff;
+            return tc - tcBefore;
         }
 
         private string xGetHtmlCount(int n, int Row, int Col, sk集計 sk)
@@ -767,8 +764,7 @@ namespace mm80Plg集計
 
         private string xGetFromToNendoGroupBy()
         {
-            string strSqlColPers = mm個人識別.sql列名(mm80Plg集計共通.mmActive団体, "");
-            return strSqlColPers;
+            return mm個人識別.sql列名(mm80Plg集計共通.mmActive団体, "");
         }
 
         private string xGetFromToNendoCountCol(sk集計 sk, string groupBy)

@@ -231,10 +231,8 @@ namespace mm80Plg集計
                 }
                 sqlCond = sqlCond + "," + string.Join(",\r\n", cond);
             }
-            var returnValue = "select " + Col0 + "," + sqlCond + " " +
+            return "select " + Col0 + "," + sqlCond + " " +
                     "from " + tableName + " where " + sqlWhere + " " + sqlGroup;
-
-            return returnValue;
         }
 
         /// <summary>
@@ -507,14 +505,11 @@ namespace mm80Plg集計
         /// </summary>
         private string xGetHtmlCount(int n, int Row, int Col, sk集計 sk)
         {
-            string Sql;
             skリンク管理 jk = new skリンク管理();
             // A zero count is shown without a link, since the list would be empty.
-            Sql = (n == 0) ?
+            return (n == 0) ?
                         "0" :
                         jk.htmlLinkTo集計表内一覧表(n.ToString(), "一覧表", sk, this.skMng.get集計年度(0), Row, Col, false);
-
-            return Sql;
         }
         #endregion
 
