@@ -63,7 +63,7 @@ namespace mm80Plg集計
                 jc = sk.縦軸条件List[Rows];
                 // Section rows (cnType 5) carry no counts; their title comes from xSetTableFormat
                 // through setRowSection.
-                if (jc.cnType == 5)                                                                 //区切り項目の時
+                if (jc.cnType == (int)sk管理.sk条件種別.sk区切り)                                                                 //区切り項目の時
                 {
 
                     continue;
@@ -213,7 +213,7 @@ namespace mm80Plg集計
             for (Rows = 0; Rows < sk.縦軸条件List.Count; Rows++)
             {
                 jc = sk.縦軸条件List[Rows];
-                if (jc.cnType == 5)                                               //区切り項目
+                if (jc.cnType == (int)sk管理.sk条件種別.sk区切り)                                               //区切り項目
                 {
                     tbl.setRowSection(Rows + 1, jc.title);
                 }
@@ -284,7 +284,7 @@ namespace mm80Plg集計
             for (Rows = 0; Rows < sk.縦軸条件List.Count; Rows++)
             {
                 jc = sk.縦軸条件List[Rows];
-                if (jc.cnType == 5) continue;                                                       //区切り項目
+                if (jc.cnType == (int)sk管理.sk条件種別.sk区切り) continue;                                                       //区切り項目
 
                 Cnt = diCount.ContainsKey((Rows + 1).ToString() + ",総人数") ? int.Parse(diCount[(Rows + 1).ToString() + ",総人数"]) : 0;
                 if (Cnt > Chart_w) Chart_w = Cnt;
@@ -300,7 +300,7 @@ namespace mm80Plg集計
             for (Rows = 0; Rows < sk.縦軸条件List.Count; Rows++)
             {
                 jc = sk.縦軸条件List[Rows];
-                if (jc.cnType == 5) continue;                                                       //区切り項目
+                if (jc.cnType == (int)sk管理.sk条件種別.sk区切り) continue;                                                       //区切り項目
 
                 style = "";
                 for (Cols = 0; Cols < sk.横軸条件List.Count; Cols++)
@@ -426,7 +426,7 @@ namespace mm80Plg集計
             for (int ct = 0; ct < sk.縦軸条件List.Count; ct++)
             {
                 sk条件 jc = sk.縦軸条件List[ct];
-                if (jc.cnType == 5)
+                if (jc.cnType == (int)sk管理.sk条件種別.sk区切り)
                 {
                     System.Diagnostics.Debug.WriteLine("#");
                     continue;                   //区切り項目だけのSQLで件数を出さないように
