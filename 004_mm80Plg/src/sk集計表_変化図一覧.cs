@@ -174,52 +174,51 @@ namespace mm80Plg集計 {
 
             }
 
-            // The four strings are marker texts built from 変化図設定 entries 0 to 3. Their variable
-            // names do not match how they are used below.
-            string sArrow上昇_下降微変化 = xGetArrowString(0, sk);
-            string sArrow上昇大幅悪化 = xGetArrowString(1, sk);
-            string sArrow下降_大幅改善 = xGetArrowString(2, sk);
-            string sArrow下降微大改善 = xGetArrowString(3, sk);
+            // The four strings are marker texts built from 変化図設定 entries 0 to 3.
+            string sArrow前年度 = xGetArrowString(0, sk);
+            string sArrow今年度 = xGetArrowString(1, sk);
+            string sArrow改善 = xGetArrowString(2, sk);
+            string sArrow悪化 = xGetArrowString(3, sk);
 
             //健診_健診データ番号 はリンクに使い、画面には出力しない
             sql = "select t2.[個人_名前漢字] as 氏名,\r\nt2.[健診_健診データ番号],\r\nt1.[{colname}] as CU_y1, \r\nt2.[{colname}] as CU_y2 \r\n{sqlwhere} order by CU_y1, CU_y2";
             sql = sql.Replace("{colname}", xColName).Replace("{sqlwhere}", sql前提条件);
             System.Diagnostics.Debug.WriteLine(sql);
             var dtCU = mm50simple.mm40Database.doSqlQuery(sql);
-            int tmp_i, start;
+            int nRows, start;
             if (page == 0) {
-                tmp_i = dtCU.Rows.Count;
+                nRows = dtCU.Rows.Count;
                 start = 0;
             } else {
                 // Pages are 1-based. Any negative page is treated as page 1 for slicing, but the
                 // negative value is still kept in naviIndex.
                 if (page < 1) page = 1;
-                tmp_i = nRowsByPage;
+                nRows = nRowsByPage;
                 start = ((page - 1) * nRowsByPage);
             }
-            int startCnt = start;
+            int dataRow = start;
 
-            for (int n = 1; n <= tmp_i; n++) {
+            for (int n = 1; n <= nRows; n++) {
                 // Stops at the end of the data on a short last page.
-                if (startCnt >= dtCU.Rows.Count) break;
+                if (dataRow >= dtCU.Rows.Count) break;
 
                 mm80Plg集計共通.SetProgressMessage("集計中：変化表 " + n + "人目");
 
-                string name = mm50simple.mm40Database.sqlCString(dtCU.Rows[startCnt]["氏名"]);
+                string name = mm50simple.mm40Database.sqlCString(dtCU.Rows[dataRow]["氏名"]);
                 if ("".Equals(name)) {
                     name = "＊＊＊";
                 }
-                double tmp_p1 = double.Parse(mm50simple.mm40Database.sqlCString(dtCU.Rows[startCnt]["CU_y1"]));
+                double value1 = double.Parse(mm50simple.mm40Database.sqlCString(dtCU.Rows[dataRow]["CU_y1"]));
                 // A null value in either year makes double.Parse throw.
-                double tmp_p2 = double.Parse(mm50simple.mm40Database.sqlCString(dtCU.Rows[startCnt]["CU_y2"]));
+                double value2 = double.Parse(mm50simple.mm40Database.sqlCString(dtCU.Rows[dataRow]["CU_y2"]));
 
                 tbl.setData(n, (int)COLxx.COL_0, name);
-                tbl.setData(n, (int)COLxx.COL_1, tmp_p1.ToString());
-                tbl.setData(n, (int)COLxx.COL_2, tmp_p2.ToString());
-                tbl.setData(n, (int)COLxx.COL_3, string.Format(xFormat, (tmp_p2 - tmp_p1)));
+                tbl.setData(n, (int)COLxx.COL_1, value1.ToString());
+                tbl.setData(n, (int)COLxx.COL_2, value2.ToString());
+                tbl.setData(n, (int)COLxx.COL_3, string.Format(xFormat, (value2 - value1)));
 
-                string tmp_pid = mm50simple.mm40Database.sqlCString(dtCU.Rows[startCnt]["健診_健診データ番号"]);
-                String key = "rid=" + tmp_pid;
+                string rid = mm50simple.mm40Database.sqlCString(dtCU.Rows[dataRow]["健診_健診データ番号"]);
+                String key = "rid=" + rid;
 
                 tbl.setCellProfile(n, (int)COLxx.COL_0, "cond");
                 tbl.setCellProfile(n, (int)COLxx.COL_1, "cond");
@@ -228,27 +227,27 @@ namespace mm80Plg集計 {
 
                 // Values are rounded to the nearest axis column. Both values fall inside the axis
                 // because it was widened to the data's min and max.
-                int colIndex1 = xIndex(tmp_p1) + 4;
-                int colIndex2 = xIndex(tmp_p2) + 4;
+                int colIndex1 = xIndex(value1) + 4;
+                int colIndex2 = xIndex(value2) + 4;
 
-                tbl.setData(n, colIndex1, xLinkToPerson(key, sArrow上昇_下降微変化, mm50simple.実行環境.色設定.mm40判定値色(0).Name.Substring(2, 6)));
-                tbl.setData(n, colIndex2, xLinkToPerson(key, sArrow上昇大幅悪化, ""));
+                tbl.setData(n, colIndex1, xLinkToPerson(key, sArrow前年度, mm50simple.実行環境.色設定.mm40判定値色(0).Name.Substring(2, 6)));
+                tbl.setData(n, colIndex2, xLinkToPerson(key, sArrow今年度, ""));
 
                 // Only the columns strictly between the two values are filled. When both values
                 // share a column, the second link overwrites the first.
                 if (colIndex1 < colIndex2) {
                     for (int j = colIndex1 + 1; j <= colIndex2 - 1; j++) {
-                        tbl.setData(n, j, sArrow下降微大改善);
+                        tbl.setData(n, j, sArrow悪化);
                         tbl.setCellProfile(n, j, "mark6");
                     }
                 } else {
                     for (int j = colIndex1 - 1; j >= colIndex2 + 1; j--) {
-                        tbl.setData(n, j, sArrow下降_大幅改善);
+                        tbl.setData(n, j, sArrow改善);
                         tbl.setCellProfile(n, j, "mark4");
                     }
                 }
 
-                startCnt++;
+                dataRow++;
             }
             if (page >= 0) {
                 skリンク管理 mng = new skリンク管理();
