@@ -40,7 +40,7 @@ namespace mm80Plg集計
         public List<sk集計結果表> do集計(sk集計 sk, bool doLink, string sql前提条件, int page, sk集計 preSk = null)
         {
             string strSql = "";
-            List<sk集計結果表> ck = null;
+            List<sk集計結果表> result = null;
             // The filter and order are stored on the manager before branching, so the simple-list
             // path also sees them.
             skMng.sqlFilter = sql前提条件;
@@ -70,13 +70,13 @@ namespace mm80Plg集計
             }
             else
             {
-                ck = this.xdo集計_表作成2(dt, sk, sql前提条件, page);
+                result = this.xdo集計_表作成2(dt, sk, sql前提条件, page);
             }
 
 
             // 集計結果を表示する
 
-            return ck;
+            return result;
         }
         /// <summary>
         /// サイドバイサイドのSQL
@@ -87,7 +87,7 @@ namespace mm80Plg集計
         /// <returns></returns>
         private string xGetSQL2(sk集計 sk, string sql前提条件, sk集計 preSk)
         {
-            string s, o;
+            string s, orderBy;
 
             var tableName = mm80Plg集計共通.mmActive団体.Tables.sql共通;
 
@@ -130,8 +130,8 @@ namespace mm80Plg集計
             }
             s = s.Replace("{where前提条件}", string.IsNullOrEmpty(sql前提条件) ? "" : " where " + sql前提条件);
 
-            o = sk.getSqlOrderBy("t1");
-            s = s.Replace("{order by}", string.IsNullOrEmpty(o) ? "" : "order by " + o);
+            orderBy = sk.getSqlOrderBy("t1");
+            s = s.Replace("{order by}", string.IsNullOrEmpty(orderBy) ? "" : "order by " + orderBy);
 
             return s;
         }
@@ -144,27 +144,27 @@ namespace mm80Plg集計
         private string xGetSqlWhere母集団(sk集計 sk, int jisshiDateFlg, string tablePre)
         {
             string s;
-            int zennenDot;
+            int 前年度;
             if (sk.評価表設定 != null)
             {
                 var k = new sk集計表_評価表(skMng);
-                zennenDot = sk.評価表設定.前年度;
+                前年度 = sk.評価表設定.前年度;
                 if (jisshiDateFlg == 0)
                 {
-                    zennenDot = 0;
+                    前年度 = 0;
                 }
-                s = k.GetSqlWhere母集団(sk, zennenDot, tablePre);
+                s = k.GetSqlWhere母集団(sk, 前年度, tablePre);
             }
             else
             {
                 var k = new sk集計表_変化表(skMng);
-                zennenDot = sk.変化図設定.前年度;
+                前年度 = sk.変化図設定.前年度;
                 if (jisshiDateFlg == 0)
                 {
-                    zennenDot = 0;
+                    前年度 = 0;
                 }
 
-                s = k.GetSqlWhere母集団(sk, zennenDot, tablePre);
+                s = k.GetSqlWhere母集団(sk, 前年度, tablePre);
             }
 
             return s;
@@ -177,7 +177,7 @@ namespace mm80Plg集計
         /// <returns></returns>
         private string xSetTablePre(string[] Cols, string tablePre)
         {
-            string s, j;
+            string s, judgeCol;
             // No listed columns means every column of the table is selected with its prefix.
             if (Cols.Length == 0)
             {
@@ -196,12 +196,12 @@ namespace mm80Plg集計
                     s = s + "," + tablePre + ".[" + sCol + "] as [" + tablePre + "_" + sCol + "]";
 
                     // 判定値があるか
-                    j = Get判定値列名(sCol);
-                    if (!string.IsNullOrEmpty(j))
+                    judgeCol = Get判定値列名(sCol);
+                    if (!string.IsNullOrEmpty(judgeCol))
                     {
                         // A column with a judgement column also brings that column, later used for
                         // highlighting.
-                        s = s + "," + tablePre + ".[" + j + "] as [" + tablePre + "_" + j + "]";
+                        s = s + "," + tablePre + ".[" + judgeCol + "] as [" + tablePre + "_" + judgeCol + "]";
                     }
                 }
 
@@ -230,19 +230,19 @@ namespace mm80Plg集計
         /// <returns></returns>
         private List<sk集計結果表> xdo集計_表作成2(DataTable dt, sk集計 sk, string sql前提条件, int page)
         {
-            List<sk集計結果表> mk;
+            List<sk集計結果表> result;
             int i, j, jj;
-            int tId;
+            int col;
             int n;
             sk集計結果表 cRetValue;
 
-            var o0 = new string[2];
+            var tablePres = new string[2];
 
-            string ck, s;
+            string cell, s;
             int iMax, jMax;   // jMaxは2行分
 
-            o0[0] = "t1_";
-            o0[1] = "t2_";
+            tablePres[0] = "t1_";
+            tablePres[1] = "t2_";
 
             // ページ上に表示する人数
             // ページは0が表示しないので1から　表示行数はnRowsByPage
@@ -264,12 +264,12 @@ namespace mm80Plg集計
                 jMax = (page - 1) * iMax;
             }
 
-            var jkc = jMax;
+            var dataRow = jMax;
 
 
             // 集計結果表作成
             // =========================================================================
-            mk = new List<sk集計結果表>();
+            result = new List<sk集計結果表>();
             cRetValue = new sk集計結果表();
             cRetValue.title = sk.desc;
 
@@ -301,11 +301,11 @@ namespace mm80Plg集計
 
 
 
-            var cks = new List<string>();
+            var judgeCols = new List<string>();
             
             foreach (var xWk in sk.一覧表横軸条件) { 
 
-                cks.Add(this.Get判定値列名(xWk));
+                judgeCols.Add(this.Get判定値列名(xWk));
             }
 
             // set集計データ
@@ -313,7 +313,7 @@ namespace mm80Plg集計
             {
                 // Stops when the last result row is used, so the last page may hold fewer than 100
                 // people, and a page past the end holds none.
-                if(jkc >= dt.Rows.Count)
+                if(dataRow >= dt.Rows.Count)
                 {
                     break;
                 }
@@ -331,90 +331,90 @@ namespace mm80Plg集計
                 {
 
                     // 母集団集計な
-                    for (jj = 0; jj < o0.Length; jj++)
+                    for (jj = 0; jj < tablePres.Length; jj++)
                     {
                         // スタイル情報
                         if (jj == 1)
                         {
                             // The lower row starts one column left because the person-number cell
                             // spans both rows.
-                            tId = i;
+                            col = i;
 
-                            cRetValue.setCellRowId(j * 2 - 1 + jj, tId, "st2");
+                            cRetValue.setCellRowId(j * 2 - 1 + jj, col, "st2");
                         }
                         else
                         {
-                            tId = i + 1;
+                            col = i + 1;
 
-                            cRetValue.setCellRowId(j * 2 - 1 + jj, tId, "st1");
+                            cRetValue.setCellRowId(j * 2 - 1 + jj, col, "st1");
                         }
 
-                        ck = mm40Database.sqlCString(dt.Rows[jkc][o0[jj] + sk.一覧表横軸条件[i]]);
+                        cell = mm40Database.sqlCString(dt.Rows[dataRow][tablePres[jj] + sk.一覧表横軸条件[i]]);
 
                         // 判定値
-                        var cWk = cks[i];
+                        var judgeCol = judgeCols[i];
                         // A column with no judgement column gives 0, which never passes the
                         // highlight test.
-                        n = string.IsNullOrEmpty(cWk) ? 0 : mm40Database.sqlCInt(dt.Rows[jkc][o0[jj] + cWk]);
+                        n = string.IsNullOrEmpty(judgeCol) ? 0 : mm40Database.sqlCInt(dt.Rows[dataRow][tablePres[jj] + judgeCol]);
 
                         string strURL;
                         // Only judgement values above 3 get a mark class, for example "mark4".
                         if (n > 3)
                         {
-                            cRetValue.setCellProfile(j * 2 - 1 + jj, tId, "mark" + n.ToString());
+                            cRetValue.setCellProfile(j * 2 - 1 + jj, col, "mark" + n.ToString());
                         }
 
                         // 一覧表(0,0)にはリンク
                         if (i == 0)
                         {
-                            s = mm40Database.sqlCString(dt.Rows[jkc][o0[jj] + "健診_健診データ番号"]);
+                            s = mm40Database.sqlCString(dt.Rows[dataRow][tablePres[jj] + "健診_健診データ番号"]);
 
                             // リンク
                             strURL = "rid=" + s;
 
-                            if (String.IsNullOrEmpty(ck))
+                            if (String.IsNullOrEmpty(cell))
                             {
                                 // An empty first value is replaced with asterisks so the person
                                 // link still has clickable text.
-                                ck = "＊＊＊";
+                                cell = "＊＊＊";
                             }
 
                             var skLink = new skリンク管理();
-                            ck = skLink.htmlLinkTo個人経過表(mm80Plg集計共通.mmActive団体, strURL, ck);
+                            cell = skLink.htmlLinkTo個人経過表(mm80Plg集計共通.mmActive団体, strURL, cell);
                         }
 
-                        cRetValue.setData(j * 2 - 1 + jj, tId, ck);
+                        cRetValue.setData(j * 2 - 1 + jj, col, cell);
 
                         // 最終行に表示
                         if (jj == 1 && i == (sk.一覧表横軸条件.Length - 1))
                         {
                             // A filler cell ends the lower row because it started one column to
                             // the left.
-                            cRetValue.setData(j * 2 - 1 + jj, tId + 1, "dummy");
+                            cRetValue.setData(j * 2 - 1 + jj, col + 1, "dummy");
                         }
                     }
                 }
 
-                jkc++;
+                dataRow++;
 
             }
 
-            var jMax99 = 0;
+            var remainder = 0;
 
             if (page >= 0)
             {
                 var skLink = new skリンク管理();
                 cRetValue.naviIndex = page;
-                jMax99 = dt.Rows.Count % nRowsByPage;
+                remainder = dt.Rows.Count % nRowsByPage;
                 // Page count rounds up: 250 rows at 100 per page gives 3.
-                cRetValue.naviMax = jMax99 == 0 ? (int)System.Math.Truncate((decimal)dt.Rows.Count / nRowsByPage) : (int)System.Math.Truncate((decimal)dt.Rows.Count / nRowsByPage) + 1;
+                cRetValue.naviMax = remainder == 0 ? (int)System.Math.Truncate((decimal)dt.Rows.Count / nRowsByPage) : (int)System.Math.Truncate((decimal)dt.Rows.Count / nRowsByPage) + 1;
                 cRetValue.naviUrl = skLink.GetUrl集計表内一覧表(mm80Plg集計共通.mmActive団体,skMng.get集計年度(0), sk, -1, -1);
 
             }
-            mk.Add(cRetValue);
+            result.Add(cRetValue);
 
 
-            return mk;
+            return result;
         }
         /// <summary>
         /// 複表所当表であるかどうか
