@@ -300,14 +300,14 @@ namespace mm80Plg集計 {
 
             // Header rows use negative row numbers above the data. There is one extra header row
             // when the conditions are printed.
-            int colOffset = -1;
+            int headerRow = -1;
             if (sk.is横軸条件出力) {
-                colOffset--;
+                headerRow--;
             }
 
-            tbl.setData(colOffset, 0, "条件");
+            tbl.setData(headerRow, 0, "条件");
             if (sk.is横軸条件出力) {
-                tbl.setData(colOffset + 1, 0, "　");
+                tbl.setData(headerRow + 1, 0, "　");
             }
 
             List<sk条件> v縦軸条件 = xGet縦軸条件(sk);
@@ -317,13 +317,13 @@ namespace mm80Plg集計 {
             }
             tbl.setData(v縦軸条件.Count() + 1, 0, "合計");
 
-            tbl.setData(colOffset, 1, "計");
+            tbl.setData(headerRow, 1, "計");
 
             if (sk.is横軸条件出力) {
-                tbl.setData(colOffset + 1, 1, "　");
-                tbl.setData(colOffset + 2, 1, "　");
+                tbl.setData(headerRow + 1, 1, "　");
+                tbl.setData(headerRow + 2, 1, "　");
             } else {
-                tbl.setData(colOffset + 1, 1, "　");
+                tbl.setData(headerRow + 1, 1, "　");
             }
 
             for (int Index = 0; Index < sk.横軸条件List.Count(); Index++) {
@@ -331,19 +331,19 @@ namespace mm80Plg集計 {
 
                 // 項目名
                 tblCol = (Index + 1) * 2 - 1;   //書き込む列
-                tbl.setData(colOffset, tblCol + 1, Arg.title);
+                tbl.setData(headerRow, tblCol + 1, Arg.title);
 
 
                 if (sk.is横軸条件出力) {
                     // 条件
-                    tbl.setData(colOffset + 1, tblCol + 1, Arg.getWhere条件タイトル);
+                    tbl.setData(headerRow + 1, tblCol + 1, Arg.getWhere条件タイトル);
                     // 有所見　100%対象者
-                    tbl.setData(colOffset + 2, tblCol + 1, "有所見");
-                    tbl.setData(colOffset + 2, tblCol + 2, "割合");
+                    tbl.setData(headerRow + 2, tblCol + 1, "有所見");
+                    tbl.setData(headerRow + 2, tblCol + 2, "割合");
                 } else {
                     // 有所見　100%対象者
-                    tbl.setData(colOffset + 1, tblCol + 1, "有所見");
-                    tbl.setData(colOffset + 1, tblCol + 2, "割合");
+                    tbl.setData(headerRow + 1, tblCol + 1, "有所見");
+                    tbl.setData(headerRow + 1, tblCol + 2, "割合");
                 }
                 tbl.cssColClass[tblCol + 1] = "data";
                 tbl.cssColClass[tblCol + 2] = "data";
@@ -353,15 +353,15 @@ namespace mm80Plg集計 {
         private void xSetTableRow(
             sk集計結果表 tbl, int Row, int tblRow, sk集計 sk, Dictionary<string, string> diCount
         ) {
-            int Count;
-            int Count2;
+            int count;
+            int countAll;
             // 上でtblにsetdataしてるのを使って集計表を行を作ります
 
             //全体の人数
-            Count2 = diCount.ContainsKey(Row + ",総人数") ? int.Parse(diCount[Row + ",総人数"]) : 0;
+            countAll = diCount.ContainsKey(Row + ",総人数") ? int.Parse(diCount[Row + ",総人数"]) : 0;
 
             // 全体の人数 x無し、y
-            string s = xGetHtmlCount(Count2, Row, 0, sk);
+            string s = xGetHtmlCount(countAll, Row, 0, sk);
 
             // 全体の人数
             tbl.setData(tblRow, 1, s);
@@ -369,12 +369,12 @@ namespace mm80Plg集計 {
             // 横軸の条件で切った人数
             for (int i = 0; i < sk.横軸条件List.Count(); i++) {
                 // A year with no exams is missing from diCount and is treated as 0.
-                Count = diCount.ContainsKey(Row + ",人数" + (i + 1).ToString()) ? int.Parse(diCount[Row + ",人数" + (i + 1).ToString()]) : 0;
+                count = diCount.ContainsKey(Row + ",人数" + (i + 1).ToString()) ? int.Parse(diCount[Row + ",人数" + (i + 1).ToString()]) : 0;
 
                 sk集計結果データ o = new sk集計結果データ();
-                o.setData(Count, Count2);
+                o.setData(count, countAll);
 
-                s = xGetHtmlCount(Count, Row, i + 1, sk);
+                s = xGetHtmlCount(count, Row, i + 1, sk);
                 int col = 2 * (i + 1) - 1;
 
                 tbl.setData(tblRow, col + 1, s);

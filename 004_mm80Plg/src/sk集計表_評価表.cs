@@ -77,9 +77,9 @@ namespace mm80Plg集計
             // 集計実行
             List<sk集計結果表> vcC;
 
-            sk集計表_一覧表 objClass = new sk集計表_一覧表(skMng);
+            sk集計表_一覧表 obj一覧表 = new sk集計表_一覧表(skMng);
             sk集計 skTemp = skMng.defaultSk一覧表;
-            vcC = objClass.do集計(skTemp, true, sqlWhere, page, sk);
+            vcC = obj一覧表.do集計(skTemp, true, sqlWhere, page, sk);
 
             sk集計結果表 tblC = vcC[0];
             // The id encodes the report name plus Row and Col, so each cell's list gets a distinct
@@ -476,15 +476,15 @@ namespace mm80Plg集計
             int i, j;
             // The title column is -1, or -2 when condition text is also shown. This leaves room
             // for an extra label column to its right.
-            int startCol = -1;
+            int headerRow = -1;
             if (sk.is横軸条件出力)
             {
-                startCol--;
+                headerRow--;
             }
-            tbl.setData(startCol, 0, "条件");
+            tbl.setData(headerRow, 0, "条件");
             if (sk.is横軸条件出力)
             {
-                tbl.setData(startCol + 1, 0, "　");
+                tbl.setData(headerRow + 1, 0, "　");
             }
             tbl.setData(1, 0, skMng.get集計年度(0).ToString() + "年度");
             tbl.setData(2, 0, skMng.get集計年度(sk.評価表設定.前年度).ToString() + "年度");
@@ -492,26 +492,26 @@ namespace mm80Plg集計
             tbl.setData(4, 0, "減少");
             tbl.setData(5, 0, "差分(新-旧)");
 
-            tbl.setData(startCol, 1, "受診者");
+            tbl.setData(headerRow, 1, "受診者");
             if (sk.is横軸条件出力)
             {
-                tbl.setData(startCol + 1, 1, "　");
-                tbl.setData(startCol + 2, 1, "　");
+                tbl.setData(headerRow + 1, 1, "　");
+                tbl.setData(headerRow + 2, 1, "　");
             }
             else
             {
-                tbl.setData(startCol + 1, 1, "　");
+                tbl.setData(headerRow + 1, 1, "　");
             }
 
-            tbl.setData(startCol, 2, "評価できた人数");
+            tbl.setData(headerRow, 2, "評価できた人数");
             if (sk.is横軸条件出力)
             {
-                tbl.setData(startCol + 1, 2, "　");
-                tbl.setData(startCol + 2, 2, "　");
+                tbl.setData(headerRow + 1, 2, "　");
+                tbl.setData(headerRow + 2, 2, "　");
             }
             else
             {
-                tbl.setData(startCol + 1, 2, "　");
+                tbl.setData(headerRow + 1, 2, "　");
             }
 
             // 行のタイトル
@@ -524,18 +524,18 @@ namespace mm80Plg集計
                 // and 4, and i=1 uses 5 and 6. Columns 1 and 2 hold examinees and evaluated
                 // counts.
                 iCol = (i + 1) * 2;
-                tbl.setData(startCol, iCol + 1, cn.title);
+                tbl.setData(headerRow, iCol + 1, cn.title);
 
                 if (sk.is横軸条件出力)
                 {
-                    tbl.setData(startCol + 1, iCol + 1, cn.getWhere条件タイトル);
-                    tbl.setData(startCol + 2, iCol + 1, "有所見");
-                    tbl.setData(startCol + 2, iCol + 2, "割合");
+                    tbl.setData(headerRow + 1, iCol + 1, cn.getWhere条件タイトル);
+                    tbl.setData(headerRow + 2, iCol + 1, "有所見");
+                    tbl.setData(headerRow + 2, iCol + 2, "割合");
                 }
                 else
                 {
-                    tbl.setData(startCol + 1, iCol + 1, "有所見");
-                    tbl.setData(startCol + 1, iCol + 2, "割合");
+                    tbl.setData(headerRow + 1, iCol + 1, "有所見");
+                    tbl.setData(headerRow + 1, iCol + 2, "割合");
                 }
                 tbl.cssColClass[iCol + 1] = "data";
                 tbl.cssColClass[iCol + 2] = "data";
