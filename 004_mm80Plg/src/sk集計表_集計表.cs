@@ -173,7 +173,7 @@ namespace mm80Plg集計
         {
             var cond = new string[1];
             string sql;
-            string Sql;
+            string sqlWhen;
             List<string> co;
             string sqlGroup;
             string sqlCond;
@@ -188,15 +188,15 @@ namespace mm80Plg集計
                 for (var i = 0; i < sk.縦軸条件List.Count; i++)
                 {
                     var jk = sk.縦軸条件List[i];
-                    Sql = "WHEN " + jk.getSqlWhere() + " THEN " + (i + 1).ToString() + " ";
-                    co.Add(Sql);
+                    sqlWhen = "WHEN " + jk.getSqlWhere() + " THEN " + (i + 1).ToString() + " ";
+                    co.Add(sqlWhen);
                 }
                 if (sk.is縦軸その他出力)
                 {
                     // The ELSE number skips past the re-listed rows so that it cannot collide with
                     // them.
-                    Sql = "ELSE " + (sk.縦軸条件List.Count + sk.mm設定_集計表.縦軸再掲条件一覧.Count + 1).ToString() + " ";
-                    co.Add(Sql);
+                    sqlWhen = "ELSE " + (sk.縦軸条件List.Count + sk.mm設定_集計表.縦軸再掲条件一覧.Count + 1).ToString() + " ";
+                    co.Add(sqlWhen);
                 }
                 var sqlBase = "CASE ";
                 for (var i = 0; i < co.Count; i++)
@@ -239,7 +239,7 @@ namespace mm80Plg集計
         /// Returns the select list for one fixed row number: the literal row value, the overall
         /// count, and one 人数i count per column condition.
         /// </summary>
-        private string xGetSql横軸(string sqlGroup, List<sk条件> co横軸条件)
+        private string xGetSql横軸(string 縦軸値, List<sk条件> co横軸条件)
         {
             //---------------- select -------------------
             var co = new List<string>();
@@ -265,7 +265,7 @@ namespace mm80Plg集計
                 }
                 sql = sql + "," + string.Join(",\r\n", cond);
             }
-            return sqlGroup + " as 縦軸," + sql;
+            return 縦軸値 + " as 縦軸," + sql;
         }
 
         /// <summary>
@@ -467,13 +467,13 @@ namespace mm80Plg集計
         {
             // A row that is missing from the query result counts as 0.
             var numCount個 = diCount.ContainsKey(Row.ToString() + ",総人数") ? int.Parse(diCount[Row.ToString() + ",総人数"]) : 0;
-            string sql;
+            string cell;
             // The その他 row has no condition of its own to filter a detail list by, so its counts
             // are shown without links.
-            sql = (Row == this.xCo縦軸一覧_再掲含む.Count() + 1) ?
+            cell = (Row == this.xCo縦軸一覧_再掲含む.Count() + 1) ?
                     numCount個.ToString() :
                     this.xGetHtmlCount(numCount個, Row, 0, sk);
-            tbl.setData(tblRow, 1, sql);
+            tbl.setData(tblRow, 1, cell);
             for (var iCol = 0; iCol < sk.横軸条件List.Count(); iCol++)
             {
                 var jk横軸回数 = diCount.ContainsKey(Row.ToString() + ",人数" + (iCol + 1).ToString()) ? int.Parse(diCount[Row.ToString() + ",人数" + (iCol + 1).ToString()]) : 0;
@@ -481,12 +481,12 @@ namespace mm80Plg集計
                 // The share is taken against this row's own total, not against the grand total.
                 jk集計結果データ.setData(jk横軸回数, numCount個);
 
-                sql = (Row == this.xCo縦軸一覧_再掲含む.Count() + 1) ?
+                cell = (Row == this.xCo縦軸一覧_再掲含む.Count() + 1) ?
                                 jk横軸回数.ToString() :
                                 this.xGetHtmlCount(jk横軸回数, Row, iCol + 1, sk);
 
                 var iCoord = (iCol + 1) * 2 - 1;
-                tbl.setData(tblRow, iCoord + 1, sql);
+                tbl.setData(tblRow, iCoord + 1, cell);
                 tbl.setData(tblRow, iCoord + 2, jk集計結果データ.PercentageTitle());
 
                 // Row 0, the total, is left out of the ranking data.
@@ -505,11 +505,11 @@ namespace mm80Plg集計
         /// </summary>
         private string xGetHtmlCount(int n, int Row, int Col, sk集計 sk)
         {
-            skリンク管理 jk = new skリンク管理();
+            skリンク管理 lnkMng = new skリンク管理();
             // A zero count is shown without a link, since the list would be empty.
             return (n == 0) ?
                         "0" :
-                        jk.htmlLinkTo集計表内一覧表(n.ToString(), "一覧表", sk, this.skMng.get集計年度(0), Row, Col, false);
+                        lnkMng.htmlLinkTo集計表内一覧表(n.ToString(), "一覧表", sk, this.skMng.get集計年度(0), Row, Col, false);
         }
         #endregion
 
@@ -521,8 +521,8 @@ namespace mm80Plg集計
         /// <param name="sk">集計</param>
         public sk集計結果表 do集計_一覧表(sk集計 sk, int Row, int Col ,int page)
         {
-            sk集計表_一覧表 jk = new sk集計表_一覧表(this.skMng);
-            sk集計 basicSk = skMng.defaultSk一覧表; ;
+            sk集計表_一覧表 obj一覧表 = new sk集計表_一覧表(this.skMng);
+            sk集計 basicSk = skMng.defaultSk一覧表;
             List<sk集計結果表> tbl;
             string sql集計;
             //  表示条件
@@ -558,7 +558,7 @@ namespace mm80Plg集計
                 sql集計 = this.xGetSql縦軸(sk, Row, jk縦) + " and " + j横.getSqlWhere() + " and " + sqlBase;
                 tl = jk縦.title + " で " + j横.title;
             }
-            tbl = jk.do集計(basicSk, true, sql集計, page, null);
+            tbl = obj一覧表.do集計(basicSk, true, sql集計, page, null);
 
             var returnValue = tbl[0];
             // The id takes the form name_row_col, for example "abc_2_3".
