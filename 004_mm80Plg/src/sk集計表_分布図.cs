@@ -178,11 +178,11 @@ namespace mm80Plg集計
         /// </summary>
         private int xGet合計値(Dictionary<string, string> diCount, sk集計 sk, string Col)
         {
-            int RowCnt = sk.縦軸条件List.Count + 1;
+            int otherRow = sk.縦軸条件List.Count + 1;
 
             int allCnt = diCount.ContainsKey("0," + Col) ? mm50simple.mm40Database.sqlCInt(diCount["0," + Col]) : 0;
-            int ctCnt = diCount.ContainsKey(RowCnt.ToString() + "," + Col) ? mm50simple.mm40Database.sqlCInt(diCount[RowCnt.ToString() + "," + Col]) : 0;
-            return allCnt - ctCnt;
+            int otherCnt = diCount.ContainsKey(otherRow.ToString() + "," + Col) ? mm50simple.mm40Database.sqlCInt(diCount[otherRow.ToString() + "," + Col]) : 0;
+            return allCnt - otherCnt;
         }
 
         private string xGetHtmlCount(int n, int Row, int Col, sk集計 sk)
@@ -272,7 +272,7 @@ namespace mm80Plg集計
             sk条件 jc;
             int Rows;
             int Cols;
-            int Chart_w;
+            int maxCnt;
             int Cnt;
 
             int ChartCols = sk.横軸条件List.Count + 2;
@@ -280,17 +280,17 @@ namespace mm80Plg集計
 
             // The minimum scale is 5, which keeps small tables from giving huge bars and avoids
             // dividing by zero.
-            Chart_w = 5;
+            maxCnt = 5;
             for (Rows = 0; Rows < sk.縦軸条件List.Count; Rows++)
             {
                 jc = sk.縦軸条件List[Rows];
                 if (jc.cnType == (int)sk管理.sk条件種別.sk区切り) continue;                                                       //区切り項目
 
                 Cnt = diCount.ContainsKey((Rows + 1).ToString() + ",総人数") ? int.Parse(diCount[(Rows + 1).ToString() + ",総人数"]) : 0;
-                if (Cnt > Chart_w) Chart_w = Cnt;
+                if (Cnt > maxCnt) maxCnt = Cnt;
             }
 
-            double divCols = 400d / Chart_w;
+            double divCols = 400d / maxCnt;
             string style;
             int ncolor;
 
@@ -451,8 +451,8 @@ namespace mm80Plg集計
             }
             else
             {
-                int dainoIdx = Row - 縦条件一覧.Count - 1;
-                ret = sk.mm設定_集計表.縦軸再掲条件一覧[dainoIdx];
+                int 再掲Idx = Row - 縦条件一覧.Count - 1;
+                ret = sk.mm設定_集計表.縦軸再掲条件一覧[再掲Idx];
             }
             return ret;
         }

@@ -273,7 +273,7 @@ namespace mm80Plg集計
 			Array.Resize(ref nGCount,coJoin.Count+1);
 			long[] nUpDown=new long[3];
 			sk集計結果データ refData=new sk集計結果データ();
-			int rowX=1;
+			int colBase=1;
 
 			var resultTable=mm40Database.doSqlQuery(sSql);
 			for(int iLine=0;iLine<resultTable.Rows.Count;iLine++)
@@ -300,13 +300,13 @@ namespace mm80Plg集計
 					}
 
 				// 表示
-				refT.setData(yLast,rowX+1,xGetHtmlCount(nCount[0],yLast,rowX+1,sk));
+				refT.setData(yLast,colBase+1,xGetHtmlCount(nCount[0],yLast,colBase+1,sk));
 				for(int iCross=1;iCross<=coJoin.Count;iCross++)
 					{
 					refData.setData(nCount[iCross],nCount[0]);
-					refT.setData(yLast,rowX+(iCross*2),xGetHtmlCount(refData.Count,yLast,rowX+(iCross*2),sk));
+					refT.setData(yLast,colBase+(iCross*2),xGetHtmlCount(refData.Count,yLast,colBase+(iCross*2),sk));
 
-					refT.setData(yLast,rowX+(iCross*2)+1,refData.PercentageTitle());
+					refT.setData(yLast,colBase+(iCross*2)+1,refData.PercentageTitle());
 					// A category index higher last year than this year is counted as a decrease,
 					// equal as unchanged and lower as an increase. Only decrease and increase
 					// cells get a colour profile.
@@ -314,8 +314,8 @@ namespace mm80Plg集計
 						{
 						// 減少
 						nUpDown[0]+=nCount[iCross];
-						refT.setCellProfile(yLast,rowX+(iCross*2),"mark4");
-						refT.setCellProfile(yLast,rowX+(iCross*2)+1,"mark4");
+						refT.setCellProfile(yLast,colBase+(iCross*2),"mark4");
+						refT.setCellProfile(yLast,colBase+(iCross*2)+1,"mark4");
 					}
 					else if(yLast==iCross)
 						{
@@ -327,8 +327,8 @@ namespace mm80Plg集計
 						{
 						// 増加
 						nUpDown[2]+=nCount[iCross];
-						refT.setCellProfile(yLast,rowX+(iCross*2),"mark7");
-						refT.setCellProfile(yLast,rowX+(iCross*2)+1,"mark7");
+						refT.setCellProfile(yLast,colBase+(iCross*2),"mark7");
+						refT.setCellProfile(yLast,colBase+(iCross*2)+1,"mark7");
 						}
 					}
 				}
@@ -336,13 +336,13 @@ namespace mm80Plg集計
 			// row after the last category, and 合計 was already placed there in the header.
 			if(yLast!=0) { 
 				yLast=coJoin.Count;
-				refT.setData(yLast+1,rowX,nZKGCount[0].ToString());
-				refT.setData(yLast+1,rowX+1,nGCount[0].ToString());
+				refT.setData(yLast+1,colBase,nZKGCount[0].ToString());
+				refT.setData(yLast+1,colBase+1,nGCount[0].ToString());
 				for(int iCross=1;iCross<=coJoin.Count;iCross++)
 					{
 					refData.setData(nGCount[iCross],nGCount[0]);
-					refT.setData(yLast+1,rowX+(iCross*2),nGCount[iCross].ToString());
-					refT.setData(yLast+1,rowX+(iCross*2)+1,refData.PercentageTitle());
+					refT.setData(yLast+1,colBase+(iCross*2),nGCount[iCross].ToString());
+					refT.setData(yLast+1,colBase+(iCross*2)+1,refData.PercentageTitle());
 					}
 				}
 
@@ -448,9 +448,9 @@ namespace mm80Plg集計
 			// Records without a value for the compared item are excluded, since they cannot be
 			// assigned to a category.
 			sqlWhere =sqlWhere + " and "+ tableName+".["+変化列名.列名+"] is not NULL";
-			foreach(var One in coCn)
+			foreach(var cn in coCn)
 				{
-				sqlWhere =sqlWhere+ " and "+One.getSqlWhereEx(tableName+".");
+				sqlWhere =sqlWhere+ " and "+cn.getSqlWhereEx(tableName+".");
 				}
 			return sqlWhere;
 
@@ -479,8 +479,8 @@ namespace mm80Plg集計
 			if(n==0) { ret="0"; }
 			else 
 				{
-				string H=(sk.変化図設定.is一覧表表示==false)? "変化図":"一覧表";
-				ret=mm80Plg集計共通.リンク管理.htmlLinkTo集計表内人数(n.ToString(),sk,skMng.get集計年度(0),Row,Col,H);
+				string listKind=(sk.変化図設定.is一覧表表示==false)? "変化図":"一覧表";
+				ret=mm80Plg集計共通.リンク管理.htmlLinkTo集計表内人数(n.ToString(),sk,skMng.get集計年度(0),Row,Col,listKind);
 				}
 			return ret;
 			}
