@@ -474,11 +474,10 @@ namespace mm80Plg集計
         /// <param name="v"></param>
         private void getMyDataField(string v, string message)
         {
-            mm50列情報 mmCol;
             try
             {
 
-                mmCol = mmColumnsUtils.mmGet列情報(mm80Plg集計共通.mmActive団体, v);
+                mmColumnsUtils.mmGet列情報(mm80Plg集計共通.mmActive団体, v);
 
             }
             catch
