@@ -59,7 +59,7 @@ namespace mm80Plg集計
 		{
 			Icon = 実行環境.AppIcon;
 			#region コールバック登録
-			mm80Plg集計共通.mmProgress += new mm80Plg集計共通.ProcessEventShow(showStatusBarMessage);
+			mm80Plg集計共通.mmProgress += new mm80Plg集計共通.ProcessEventShow(setStatusBarMessage);
 			#endregion
 			BackColor = mm50simple.実行環境.色設定.rz20テーマ色(1);
 			panel3.BackColor = mm50simple.実行環境.色設定.rz20テーマ色(2);
@@ -330,7 +330,7 @@ namespace mm80Plg集計
 		/// <summary>
 		/// ステータスバーにメッセージを表示
 		/// </summary>
-		private void showStatusBarMessage(String Message)
+		private void setStatusBarMessage(String Message)
 		{
 			statusStrip1.Items.Clear();
 			statusStrip1.Items.Add(new ToolStripStatusLabel(Message));

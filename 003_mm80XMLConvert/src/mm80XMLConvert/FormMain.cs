@@ -196,7 +196,7 @@ namespace mm80XMLConvert
 
             try
             {
-                getStatusBarMessage("ファイル変換中…");
+                setStatusBarMessage("ファイル変換中…");
                 mmXMLConvert xmlconv = new mmXMLConvert();
                 //団体obj 団体ファイル
                 xmlconv.mmActive団体 = this.mmActive団体;
@@ -218,24 +218,24 @@ namespace mm80XMLConvert
                         MessageBox.Show("集計設定ファイルのコンバートが完了しました。", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
 
-                    getStatusBarMessage("処理件数：{0}件".Replace("{0}", i.ToString()));
+                    setStatusBarMessage("処理件数：{0}件".Replace("{0}", i.ToString()));
                 }
                 else
                 {
-                    getStatusBarMessage("");
+                    setStatusBarMessage("");
                     MessageBox.Show("一覧表は変換対象外です", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
             }
             catch (Exception ex)
             {
-                getStatusBarMessage("");
+                setStatusBarMessage("");
                 System.Windows.Forms.MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }
         }
 
-        private void getStatusBarMessage(String Message)
+        private void setStatusBarMessage(String Message)
         {
             // The label is replaced rather than its text changed, and Refresh redraws it at once,
             // so the message shows before the conversion blocks the UI thread.
