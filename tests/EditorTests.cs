@@ -12,7 +12,7 @@ using static mmTests.TestHost;
 
 namespace mmTests
 {
-    // 004's condition editors (issue 8): values set through the editors' controls, saved through their save
+    // 004's condition editors: values set through the editors' controls, saved through their save
     // path, reloaded through sk集計. Dialogs they open are answered by 画面で; windows need xvfb.
     [Collection("host settings")]
     public class EditorTests

@@ -11,7 +11,7 @@ using static mmTests.TestHost;
 
 namespace mmTests
 {
-    // 004's folder jobs from the main window (issue 9): フォルダの追加, フォルダの変更 (Form新規条件), 別フォルダへ and the
+    // 004's folder jobs from the main window: フォルダの追加, フォルダの変更 (Form新規条件), 別フォルダへ and the
     // converter, through the forms' own handlers. Dialogs they open are answered by 応答; windows need xvfb.
     [Collection("host settings")]
     public class FolderTests : IDisposable

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace mmTests
 {
-    // 004's condition files and folders (issue 6): the shipped conditions loaded through sk集計, the folder manager's rules.
+    // 004's condition files and folders: the shipped conditions loaded through sk集計, the folder manager's rules.
     [Collection("host settings")]
     public class PlgTests
     {

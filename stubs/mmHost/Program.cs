@@ -13,7 +13,7 @@ namespace mmHost
         static void Main(string[] args)
         {
             Application.EnableVisualStyles();
-            // The database is prepared here (PLAN step 2).
+            // The database is prepared here.
             HostDatabase.doPrepare();
             var form = new Form { Text = "mmHost", Icon = 実行環境.AppIcon, Size = new Size(640, 400) };
             var label = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Font = new Font(FontFamily.GenericSansSerif, 12) };
